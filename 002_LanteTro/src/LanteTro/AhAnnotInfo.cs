@@ -1,0 +1,389 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using TortaNixCP;
+
+
+namespace LanteTro
+{
+    
+    //注释结构表
+    //对应注释情报的作成、取得、消除相关请参考AhTool类
+    public class AhAnnotInfo :System.IDisposable
+    {
+        /// <summary>
+        /// Native handle for one annotation. It is null if the native constructor returned null.
+        /// </summary>
+        protected unsafe TortaNixCP.AhAnnotInfo* m_AhAnnotInfo;
+
+        //Boolean object for determining whether it is disposed
+        protected bool disposed;
+
+        //constructor
+        public unsafe AhAnnotInfo()
+        {
+            TortaNixCP.AhAnnotInfo* ai = AhAnnotInfo_new();
+            // A null result is kept as is; no accessor below checks for it.
+            if (ai != null)
+                m_AhAnnotInfo = ai;
+            else
+                m_AhAnnotInfo = null;
+
+            disposed = false;
+        }
+
+        /// <summary>
+        /// Returns the same pointer held here, not a copy.
+        /// </summary>
+        public unsafe TortaNixCP.AhAnnotInfo* getAnnotInfo()
+        {
+            return m_AhAnnotInfo;
+        }
+
+        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            disposed = true;
+        }
+
+        public virtual void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Casts the native int; a type with no named ANNOT_TYPE member comes back unnamed.
+        /// </summary>
+        public unsafe ANNOT_TYPE getAnnotType()
+        {
+            return (ANNOT_TYPE)AhAnnotInfo_getAnnotType(m_AhAnnotInfo);
+        }
+
+        public unsafe void setAnnotType(ANNOT_TYPE type)
+        {
+            AhAnnotInfo_setAnnotType(m_AhAnnotInfo, (int)type);
+        }
+
+        /// <summary>
+        /// Corners go to the native side in order x1, y1, x2, y2, with no reordering or normalizing
+        /// here.
+        /// </summary>
+        public unsafe void setCommRect(float x1, float y1, float x2, float y2)
+        {
+            AhAnnotInfo_setCommRect(m_AhAnnotInfo, x1, y1, x2, y2);
+        }
+
+        public unsafe void setCommColor(float r, float g, float b)
+        {
+            AhAnnotInfo_setCommColor(m_AhAnnotInfo, r, g, b);
+        }
+
+        /// <summary>
+        /// Flag is a raw int bit set, passed unchanged in both directions.
+        /// </summary>
+        public unsafe int getCommFlag()
+        {
+            return AhAnnotInfo_getCommFlag(m_AhAnnotInfo);
+        }
+
+        public unsafe void setCommFlag(int flag)
+        {
+            AhAnnotInfo_setCommFlag(m_AhAnnotInfo, flag);
+        }
+
+        public unsafe BORDER_STYLE_TYPE getCommBorderStyle()
+        {
+            return (BORDER_STYLE_TYPE)AhAnnotInfo_getCommBorderStyle(m_AhAnnotInfo);
+        }
+
+        public unsafe void setCommBorderStyle(BORDER_STYLE_TYPE style)
+        {
+            AhAnnotInfo_setCommBorderStyle(m_AhAnnotInfo, (int)style);
+        }
+
+        public unsafe float getCommBorderWidth()
+        {
+            return AhAnnotInfo_getCommBorderWidth(m_AhAnnotInfo);
+        }
+
+        public unsafe void setCommBorderWidth(float width)
+        {
+            AhAnnotInfo_setCommBorderWidth(m_AhAnnotInfo, width);
+        }
+
+        /// <summary>
+        /// Number of pattern values held natively. Use it as cnt for getCommBorderPattern so the
+        /// sizes agree.
+        /// </summary>
+        public unsafe int getCommBorderPatternCounter()
+        {
+            return AhAnnotInfo_getCommBorderPatternCounter(m_AhAnnotInfo);
+        }
+        /// <summary>
+        /// Reads cnt floats from the native side into pattern. pattern must hold at least cnt
+        /// items, or the copy throws IndexOutOfRangeException. 4 is the byte size of a float; for
+        /// example, cnt 3 allocates 12 bytes.
+        /// </summary>
+        public unsafe void getCommBorderPattern(float[] pattern, int cnt)
+        {
+            int i = 0;
+            float* p = (float*)Marshal.AllocHGlobal(4 * cnt);
+            // The native call fills the unmanaged buffer first; the copy into the managed array
+            // has to come after it.
+            AhAnnotInfo_getCommBorderPattern(m_AhAnnotInfo, p, cnt);
+            for (; i < cnt; ++i)
+            {
+                pattern[i] = p[i];
+            }
+
+            // Freed once copied; the values survive only in pattern.
+            Marshal.FreeHGlobal((IntPtr)p);
+        }
+
+        /// <summary>
+        /// Copies cnt floats from pattern into unmanaged memory before the native call. pattern
+        /// must hold at least cnt items. For example, cnt 2 allocates 8 bytes.
+        /// </summary>
+        public unsafe void setCommBorderPattern(float[] pattern, int cnt)
+        {
+            int i = 0;
+            float* p = (float*)Marshal.AllocHGlobal(4 * cnt);
+            for (; i < cnt; ++i)
+            {
+                 p[i] = pattern[i];
+            }
+
+            AhAnnotInfo_setCommBorderPattern(m_AhAnnotInfo, p, cnt);
+            // Freed right after the call, so the native side cannot keep the pointer.
+            Marshal.FreeHGlobal((IntPtr)p);
+        }
+
+        /// <summary>
+        /// The float is passed as is; no range check is made here.
+        /// </summary>
+        public unsafe float getMarkUpCA()
+        {
+            return AhAnnotInfo_getMarkUpCA(m_AhAnnotInfo);
+        }
+
+        public unsafe void setMarkUpCA(float ca)
+        {
+            AhAnnotInfo_setMarkUpCA(m_AhAnnotInfo, ca);
+        }
+
+        /// <summary>
+        /// Same x1, y1, x2, y2 order as setCommRect, passed unchanged.
+        /// </summary>
+        public unsafe void setPopUpRect(float x1, float y1, float x2, float y2)
+        {
+            AhAnnotInfo_setPopUpRect(m_AhAnnotInfo, x1, y1, x2, y2);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe Boolean getPopUpOpen()
+        {
+            return AhAnnotInfo_getPopUpOpen(m_AhAnnotInfo);
+        }
+
+        public unsafe void setPopUpOpen([MarshalAs(UnmanagedType.U1)] Boolean open)
+        {
+            AhAnnotInfo_setPopUpOpen(m_AhAnnotInfo, open);
+        }
+
+        public unsafe LINK_ANNOT_TYPE getLinkType()
+        {
+            return (LINK_ANNOT_TYPE)AhAnnotInfo_getLinkType(m_AhAnnotInfo);
+        }
+
+        public unsafe void setLinkType(LINK_ANNOT_TYPE type)
+        {
+            AhAnnotInfo_setLinkType(m_AhAnnotInfo, (int)type);
+        }
+
+        public unsafe LINK_HIGHLIGHT_MODE_TYPE getLinkHighlight()
+        {
+            return (LINK_HIGHLIGHT_MODE_TYPE)AhAnnotInfo_getLinkHighlight(m_AhAnnotInfo);
+        }
+
+        public unsafe void setLinkHighlight(LINK_HIGHLIGHT_MODE_TYPE mode)
+        {
+            AhAnnotInfo_setLinkHighlight(m_AhAnnotInfo, (int)mode);
+        }
+
+        public unsafe int getLinkPage()
+        {
+            return AhAnnotInfo_getLinkPage(m_AhAnnotInfo);
+        }
+
+        public unsafe void setLinkPage(int page)
+        {
+            AhAnnotInfo_setLinkPage(m_AhAnnotInfo, page);
+        }
+
+        /// <summary>
+        /// Link view style reuses OUTLINE_VIEW_TYPE, the same enum as the outline view style.
+        /// </summary>
+        public unsafe OUTLINE_VIEW_TYPE getLinkViewStyle()
+        {
+            return (OUTLINE_VIEW_TYPE)AhAnnotInfo_getLinkViewStyle(m_AhAnnotInfo);
+        }
+
+        public unsafe void setLinkViewStyle(OUTLINE_VIEW_TYPE style)
+        {
+            AhAnnotInfo_setLinkViewStyle(m_AhAnnotInfo, (int)style);
+        }
+
+        public unsafe void setLinkViewParam(float p1, float p2, float p3, float p4)
+        {
+            AhAnnotInfo_setLinkViewParam(m_AhAnnotInfo, p1, p2, p3, p4);
+        }
+
+        /// <summary>
+        /// Flags follow the p1 to p4 order of setLinkViewParam, each marshalled as a one-byte bool.
+        /// </summary>
+        public unsafe void setLinkViewParamNullState(
+            [MarshalAs(UnmanagedType.U1)] Boolean p1, [MarshalAs(UnmanagedType.U1)] Boolean p2, 
+            [MarshalAs(UnmanagedType.U1)] Boolean p3, [MarshalAs(UnmanagedType.U1)] Boolean p4
+        )
+        {
+            AhAnnotInfo_setLinkViewParamNullState(m_AhAnnotInfo, p1, p2, p3, p4);
+        }
+
+        public unsafe LINKED_NEW_WINDOW_TYPE getLinkedNewWindowType()
+        {
+            return (LINKED_NEW_WINDOW_TYPE)AhAnnotInfo_getLinkedNewWindowType(m_AhAnnotInfo);
+        }
+
+        public unsafe void setLinkedNewWindowType(LINKED_NEW_WINDOW_TYPE type)
+        {
+            AhAnnotInfo_setLinkedNewWindowType(m_AhAnnotInfo, (int)type);
+        }
+
+        //method to import from TortaNixCP
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static TortaNixCP.AhAnnotInfo* AhAnnotInfo_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getAnnotType(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setAnnotType(TortaNixCP.AhAnnotInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setCommRect(TortaNixCP.AhAnnotInfo* value, float p1, float p2, float p3, float p4);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setCommColor(TortaNixCP.AhAnnotInfo* value, float r, float g, float b);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getCommFlag(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setCommFlag(TortaNixCP.AhAnnotInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getCommBorderStyle(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setCommBorderStyle(TortaNixCP.AhAnnotInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static float AhAnnotInfo_getCommBorderWidth(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setCommBorderWidth(TortaNixCP.AhAnnotInfo* value, float param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getCommBorderPatternCounter(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_getCommBorderPattern(TortaNixCP.AhAnnotInfo* value, float* param, int cnt);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setCommBorderPattern(TortaNixCP.AhAnnotInfo* value, float* param, int cnt);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static float AhAnnotInfo_getMarkUpCA(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setMarkUpCA(TortaNixCP.AhAnnotInfo* value, float param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setPopUpRect(TortaNixCP.AhAnnotInfo* value, float p1, float p2, float p3, float p4);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static Boolean AhAnnotInfo_getPopUpOpen(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setPopUpOpen(TortaNixCP.AhAnnotInfo* value, Boolean param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getLinkType(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setLinkType(TortaNixCP.AhAnnotInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getLinkHighlight(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setLinkHighlight(TortaNixCP.AhAnnotInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getLinkPage(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setLinkPage(TortaNixCP.AhAnnotInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getLinkViewStyle(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setLinkViewStyle(TortaNixCP.AhAnnotInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setLinkViewParam(TortaNixCP.AhAnnotInfo* value, float p1, float p2, float p3, float p4);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setLinkViewParamNullState(TortaNixCP.AhAnnotInfo* value, [MarshalAs(UnmanagedType.U1)] Boolean p1, [MarshalAs(UnmanagedType.U1)] Boolean p2, [MarshalAs(UnmanagedType.U1)] Boolean p3, [MarshalAs(UnmanagedType.U1)] Boolean p4);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhAnnotInfo_getLinkedNewWindowType(TortaNixCP.AhAnnotInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhAnnotInfo_setLinkedNewWindowType(TortaNixCP.AhAnnotInfo* value, int param);
+    }
+
+}

@@ -1,0 +1,230 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using TortaNixCP;
+
+
+
+namespace LanteTro
+{
+    //书签(Outline) 情报结构表
+    //对应文本情报获得相关参照AhTool类
+    public class AhOutlineInfo:System.IDisposable
+    {
+        /// <summary>
+        /// Native handle for one outline entry. It is null if the native constructor returned null.
+        /// </summary>
+        protected unsafe TortaNixCP.AhOutlineInfo* m_AhOutlineInfo;
+
+        //Boolean object for determining whether it is disposed
+        protected bool disposed;
+
+        //constructor
+        public unsafe AhOutlineInfo()
+        {
+            TortaNixCP.AhOutlineInfo* ai = AhOutlineInfo_new();
+            // A null result is stored as is; later calls pass it to native code without a check.
+            if (ai != null)
+                m_AhOutlineInfo = ai;
+            else
+                m_AhOutlineInfo = null;
+
+            disposed = false;
+        }
+
+        /// <summary>
+        /// Gives out the pointer held here, not a copy.
+        /// </summary>
+        public unsafe TortaNixCP.AhOutlineInfo* getOutlineInfo()
+        {
+            return m_AhOutlineInfo;
+        }
+
+        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            disposed = true;
+        }
+
+        public virtual void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        public unsafe OUTLINE_VIEW_TYPE getViewStyle()
+        {
+            return (OUTLINE_VIEW_TYPE)AhOutlineInfo_getViewStyle(m_AhOutlineInfo);
+        }
+
+        public unsafe void setViewStyle(OUTLINE_VIEW_TYPE style)
+        {
+            AhOutlineInfo_setViewStyle(m_AhOutlineInfo, (int)style);
+        }
+
+        /// <summary>
+        /// The four values go to the native side unchanged, in order p1 to p4.
+        /// </summary>
+        public unsafe void setViewParam(float p1, float p2, float p3, float p4)
+        {
+            AhOutlineInfo_setViewParam(m_AhOutlineInfo, p1, p2, p3, p4);
+        }
+
+        /// <summary>
+        /// Flags follow the same p1 to p4 order as the values of setViewParam, each marshalled as a
+        /// one-byte bool.
+        /// </summary>
+        public unsafe void setViewParamNullState(
+            [MarshalAs(UnmanagedType.U1)] bool p1, [MarshalAs(UnmanagedType.U1)] bool p2,
+            [MarshalAs(UnmanagedType.U1)] bool p3, [MarshalAs(UnmanagedType.U1)] bool p4
+        )
+        {
+            AhOutlineInfo_setViewParamNullState(m_AhOutlineInfo, p1, p2, p3, p4);
+        }
+
+        public unsafe int getCurrentPage()
+        {
+            return AhOutlineInfo_getCurrentPage(m_AhOutlineInfo);
+        }
+
+        public unsafe void setCurrentPage(int page)
+        {
+            AhOutlineInfo_setCurrentPage(m_AhOutlineInfo, page);
+        }
+
+        /// <summary>
+        /// Colour components are passed unchanged; no clamping is done here.
+        /// </summary>
+        public unsafe void setColor(float r, float g, float b)
+        {
+            AhOutlineInfo_setColor(m_AhOutlineInfo, r, g, b);
+        }
+
+        public unsafe int getFontType()
+        {
+            
+            return AhOutlineInfo_getFontType(m_AhOutlineInfo);
+        }
+
+        public unsafe void setFontType(int type)
+        {
+            AhOutlineInfo_setFontType(m_AhOutlineInfo, type);
+        }
+
+        /// <summary>
+        /// Parent index is a raw int; this class does not check it against any outline list.
+        /// </summary>
+        public unsafe int getParentIndex()
+        {
+            return AhOutlineInfo_getParentIndex(m_AhOutlineInfo);
+        }
+
+        public unsafe void setParentIndex(int index)
+        {
+            AhOutlineInfo_setParentIndex(m_AhOutlineInfo, index);
+        }
+
+        /// <summary>
+        /// Only a getter exists for the current index; it cannot be set through this class.
+        /// </summary>
+        public unsafe int getCurrentIndex()
+        {
+            return AhOutlineInfo_getCurrentIndex(m_AhOutlineInfo);
+        }
+
+
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe Boolean getHasChildren()
+        {
+            return AhOutlineInfo_getHasChildren(m_AhOutlineInfo);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe Boolean getOutlineExpand()
+        {
+            return AhOutlineInfo_getOutlineExpand(m_AhOutlineInfo);
+        }
+
+
+        /// <summary>
+        /// U1 sends the flag as a single byte to match the native signature.
+        /// </summary>
+        public unsafe void  setOutlineExpand([MarshalAs(UnmanagedType.U1)] Boolean expand)
+        {
+            AhOutlineInfo_setOutlineExpand(m_AhOutlineInfo, expand);
+        }
+
+        //method to import from TortaNixCP
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static TortaNixCP.AhOutlineInfo* AhOutlineInfo_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhOutlineInfo_getViewStyle(TortaNixCP.AhOutlineInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhOutlineInfo_setViewStyle(TortaNixCP.AhOutlineInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhOutlineInfo_setViewParam(TortaNixCP.AhOutlineInfo* value, float p1, float p2, float p3, float p4);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhOutlineInfo_setViewParamNullState(TortaNixCP.AhOutlineInfo* value, 
+                    [MarshalAs(UnmanagedType.U1)] Boolean p1, 
+                    [MarshalAs(UnmanagedType.U1)] Boolean p2, 
+                    [MarshalAs(UnmanagedType.U1)] Boolean p3, 
+                    [MarshalAs(UnmanagedType.U1)] Boolean p4
+                );
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhOutlineInfo_getCurrentPage(TortaNixCP.AhOutlineInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhOutlineInfo_setCurrentPage(TortaNixCP.AhOutlineInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhOutlineInfo_setColor(TortaNixCP.AhOutlineInfo* value, float r, float g, float b);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhOutlineInfo_getFontType(TortaNixCP.AhOutlineInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhOutlineInfo_setFontType(TortaNixCP.AhOutlineInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhOutlineInfo_getParentIndex(TortaNixCP.AhOutlineInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhOutlineInfo_setParentIndex(TortaNixCP.AhOutlineInfo* value, int param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhOutlineInfo_getCurrentIndex(TortaNixCP.AhOutlineInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static Boolean AhOutlineInfo_getHasChildren(TortaNixCP.AhOutlineInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static Boolean AhOutlineInfo_getOutlineExpand(TortaNixCP.AhOutlineInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhOutlineInfo_setOutlineExpand(TortaNixCP.AhOutlineInfo* value, [MarshalAs(UnmanagedType.U1)] Boolean param);
+    }
+
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using TortaNixCP;
+using System.Security;
+
+
+namespace LanteTro
+{
+    //String归类变量 专用class
+    public class AhStringObject : System.IDisposable
+    {
+        /// <summary>
+        /// Native string buffer handle. It is null if the native constructor returned null.
+        /// </summary>
+        protected unsafe TortaNixCP.AhStringObject* m_AhStringObject;
+
+        //Boolean object for determining whether it is disposed
+        protected bool disposed;
+
+        //constructor for class-AhStringObject
+        public unsafe AhStringObject()
+        {
+            TortaNixCP.AhStringObject* ai = AhStringObject_new();
+            // A null result is kept as is; clear and size pass it on without a check.
+            if (ai != null)
+            {
+                m_AhStringObject = ai;
+            }
+            else
+            {
+                m_AhStringObject = null;
+            }
+
+            disposed = false;
+        }
+
+        /// <summary>
+        /// Returns the pointer held here, not a copy.
+        /// </summary>
+        public unsafe TortaNixCP.AhStringObject* getStringObject()
+        {
+            return m_AhStringObject;
+        }
+
+        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            disposed = true;
+        }
+
+        public virtual void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Clears the native contents; the handle held here is not changed.
+        /// </summary>
+        public unsafe void clear()
+        {
+            AhStringObject_clear(m_AhStringObject);
+        }
+
+        /// <summary>
+        /// The count comes from the native side and is returned as an int without change.
+        /// </summary>
+        public unsafe int size()
+        {
+            return AhStringObject_size(m_AhStringObject);
+        }
+
+        //method to import from TortaNixCP
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static TortaNixCP.AhStringObject* AhStringObject_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static void AhStringObject_clear(TortaNixCP.AhStringObject* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [MethodImpl(MethodImplOptions.Unmanaged)]
+        private unsafe extern static int AhStringObject_size(TortaNixCP.AhStringObject* value);
+    }
+
+}
