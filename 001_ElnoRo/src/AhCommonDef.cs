@@ -83,8 +83,8 @@ namespace ElnoRo
 
         public ANNOT_TYPE AnnotType
         {
-            set { mcAnnotInfo.setAnnotType(value); }
-            get { return mcAnnotInfo.getAnnotType(); }
+            set { mcAnnotInfo.setAnnotType((LanteTro.ANNOT_TYPE)value); }
+            get { return (ANNOT_TYPE)mcAnnotInfo.getAnnotType(); }
         }
 
         /// <summary>
@@ -176,8 +176,8 @@ namespace ElnoRo
 
         public BORDER_STYLE_TYPE BorderStyle
         {
-            set { mcAnnotInfo.setCommBorderStyle(value); }
-            get { return mcAnnotInfo.getCommBorderStyle(); }
+            set { mcAnnotInfo.setCommBorderStyle((LanteTro.BORDER_STYLE_TYPE)value); }
+            get { return (BORDER_STYLE_TYPE)mcAnnotInfo.getCommBorderStyle(); }
         }
 
         public float BorderWidth
@@ -309,8 +309,8 @@ namespace ElnoRo
         /// </summary>
         public String AttachedFileName
         {
-            set { mcAnnotInfo.setAttachedFileName(value, AttachFileSytemCode); }
-            get { return mcAnnotInfo.getAttachedFileName(AttachFileSytemCode); }
+            set { mcAnnotInfo.setAttachedFileName(value, (LanteTro.FILE_SYSTEM_CODE_TYPE)AttachFileSytemCode); }
+            get { return mcAnnotInfo.getAttachedFileName((LanteTro.FILE_SYSTEM_CODE_TYPE)AttachFileSytemCode); }
         }
 
         /// <summary>
@@ -325,14 +325,14 @@ namespace ElnoRo
 
         public LINK_ANNOT_TYPE LinkType
         {
-            set { mcAnnotInfo.setLinkType(value); }
-            get { return mcAnnotInfo.getLinkType(); }
+            set { mcAnnotInfo.setLinkType((LanteTro.LINK_ANNOT_TYPE)value); }
+            get { return (LINK_ANNOT_TYPE)mcAnnotInfo.getLinkType(); }
         }
 
         public LINK_HIGHLIGHT_MODE_TYPE HighlightMode
         {
-            set { mcAnnotInfo.setLinkHighlight(value); }
-            get { return mcAnnotInfo.getLinkHighlight(); }
+            set { mcAnnotInfo.setLinkHighlight((LanteTro.LINK_HIGHLIGHT_MODE_TYPE)value); }
+            get { return (LINK_HIGHLIGHT_MODE_TYPE)mcAnnotInfo.getLinkHighlight(); }
         }
 
         public int LinkPageNumber
@@ -343,8 +343,8 @@ namespace ElnoRo
 
         public OUTLINE_VIEW_TYPE ViewStyle
         {
-            set { mcAnnotInfo.setLinkViewStyle(value); }
-            get { return mcAnnotInfo.getLinkViewStyle(); }
+            set { mcAnnotInfo.setLinkViewStyle((LanteTro.OUTLINE_VIEW_TYPE)value); }
+            get { return (OUTLINE_VIEW_TYPE)mcAnnotInfo.getLinkViewStyle(); }
         }
 
         /// <summary>
@@ -425,8 +425,8 @@ namespace ElnoRo
         /// </summary>
         public String LinkedFileName
         {
-            set { mcAnnotInfo.setLinkedFileName(value, LinkedFileSytemCode); }
-            get { return mcAnnotInfo.getLinkedFileName(LinkedFileSytemCode); }
+            set { mcAnnotInfo.setLinkedFileName(value, (LanteTro.FILE_SYSTEM_CODE_TYPE)LinkedFileSytemCode); }
+            get { return mcAnnotInfo.getLinkedFileName((LanteTro.FILE_SYSTEM_CODE_TYPE)LinkedFileSytemCode); }
         }
 
         public FILE_SYSTEM_CODE_TYPE LinkedFileSytemCode
@@ -441,8 +441,8 @@ namespace ElnoRo
         /// </summary>
         public String FileNameToLaunch
         {
-            set { mcAnnotInfo.setFileNameToLaunch(value, FileNameToLaunchFileSystemCode); }
-            get { return mcAnnotInfo.getFileNameToLaunch(FileNameToLaunchFileSystemCode); }
+            set { mcAnnotInfo.setFileNameToLaunch(value, (LanteTro.FILE_SYSTEM_CODE_TYPE)FileNameToLaunchFileSystemCode); }
+            get { return mcAnnotInfo.getFileNameToLaunch((LanteTro.FILE_SYSTEM_CODE_TYPE)FileNameToLaunchFileSystemCode); }
         }
 
         public FILE_SYSTEM_CODE_TYPE FileNameToLaunchFileSystemCode
@@ -453,59 +453,58 @@ namespace ElnoRo
 
         public LINKED_NEW_WINDOW_TYPE LinkedNewWindowType
         {
-            set { mcAnnotInfo.setLinkedNewWindowType(value); }
-            get { return mcAnnotInfo.getLinkedNewWindowType(); }
+            set { mcAnnotInfo.setLinkedNewWindowType((LanteTro.LINKED_NEW_WINDOW_TYPE)value); }
+            get { return (LINKED_NEW_WINDOW_TYPE)mcAnnotInfo.getLinkedNewWindowType(); }
         }
 
         /// <summary>
         /// The launch path, directory, type and parameter go to the native object in one call.
-        /// Unlike the rectangle setters, the other three parts come from this wrapper's cached
-        /// fields, not from the getters. Each getter refreshes m_WinAppLaunchType from the native
-        /// return value and passes the three string fields to it.
+        /// Like the rectangle setters, a setter reads the other three parts back through their
+        /// getters. Each getter reads all four from the native object into the cached fields.
         /// </summary>
         public String WinAppLaunchPath
         {
-            set { mcAnnotInfo.setWinAppLaunchInfo(value, m_WinAppLaunchDir, m_WinAppLaunchType, m_WinAppLaunchParam); }
+            set { mcAnnotInfo.setWinAppLaunchInfo(value, WinAppLaunchDir, (LanteTro.WINAPP_LAUNCH_INFO_TYPE)WinAppLaunchType, WinAppLaunchParam); }
             get
             {
-                m_WinAppLaunchType = mcAnnotInfo.getWinAppLaunchInfo(
-                    m_WinAppLaunchPath, m_WinAppLaunchDir, m_WinAppLaunchParam);
+                m_WinAppLaunchType = (WINAPP_LAUNCH_INFO_TYPE)mcAnnotInfo.getWinAppLaunchInfo(
+                    out m_WinAppLaunchPath, out m_WinAppLaunchDir, out m_WinAppLaunchParam);
                 return m_WinAppLaunchPath;
             }
         }
 
         public String WinAppLaunchDir
         {
-            set { mcAnnotInfo.setWinAppLaunchInfo(m_WinAppLaunchPath, value, m_WinAppLaunchType, m_WinAppLaunchParam); }
+            set { mcAnnotInfo.setWinAppLaunchInfo(WinAppLaunchPath, value, (LanteTro.WINAPP_LAUNCH_INFO_TYPE)WinAppLaunchType, WinAppLaunchParam); }
             get
             {
-                m_WinAppLaunchType = mcAnnotInfo.getWinAppLaunchInfo(
-                    m_WinAppLaunchPath, m_WinAppLaunchDir, m_WinAppLaunchParam);
+                m_WinAppLaunchType = (WINAPP_LAUNCH_INFO_TYPE)mcAnnotInfo.getWinAppLaunchInfo(
+                    out m_WinAppLaunchPath, out m_WinAppLaunchDir, out m_WinAppLaunchParam);
                 return m_WinAppLaunchDir;
             }
         }
 
         /// <summary>
-        /// The setter sends the cached path, directory and parameter fields with the new type.
+        /// The setter sends the current path, directory and parameter with the new type.
         /// </summary>
         public WINAPP_LAUNCH_INFO_TYPE WinAppLaunchType
         {
-            set { mcAnnotInfo.setWinAppLaunchInfo(m_WinAppLaunchPath, m_WinAppLaunchDir, value, m_WinAppLaunchParam); }
+            set { mcAnnotInfo.setWinAppLaunchInfo(WinAppLaunchPath, WinAppLaunchDir, (LanteTro.WINAPP_LAUNCH_INFO_TYPE)value, WinAppLaunchParam); }
             get
             {
-                m_WinAppLaunchType = mcAnnotInfo.getWinAppLaunchInfo(
-                    m_WinAppLaunchPath, m_WinAppLaunchDir, m_WinAppLaunchParam);
+                m_WinAppLaunchType = (WINAPP_LAUNCH_INFO_TYPE)mcAnnotInfo.getWinAppLaunchInfo(
+                    out m_WinAppLaunchPath, out m_WinAppLaunchDir, out m_WinAppLaunchParam);
                 return m_WinAppLaunchType;
             }
         }
 
         public String WinAppLaunchParam
         {
-            set { mcAnnotInfo.setWinAppLaunchInfo(m_WinAppLaunchPath, m_WinAppLaunchDir, m_WinAppLaunchType, value); }
+            set { mcAnnotInfo.setWinAppLaunchInfo(WinAppLaunchPath, WinAppLaunchDir, (LanteTro.WINAPP_LAUNCH_INFO_TYPE)WinAppLaunchType, value); }
             get
             {
-                m_WinAppLaunchType = mcAnnotInfo.getWinAppLaunchInfo(
-                    m_WinAppLaunchPath, m_WinAppLaunchDir, m_WinAppLaunchParam);
+                m_WinAppLaunchType = (WINAPP_LAUNCH_INFO_TYPE)mcAnnotInfo.getWinAppLaunchInfo(
+                    out m_WinAppLaunchPath, out m_WinAppLaunchDir, out m_WinAppLaunchParam);
                 return m_WinAppLaunchParam;
             }
         }
@@ -644,8 +643,8 @@ namespace ElnoRo
 
         public PDF_VERSION_TYPE PDFVersion
         {
-            set { mcFileInfo.setPdfVersion(value); }
-            get { return mcFileInfo.getPdfVersion(); }
+            set { mcFileInfo.setPdfVersion((LanteTro.PDF_VERSION_TYPE)value); }
+            get { return (PDF_VERSION_TYPE)mcFileInfo.getPdfVersion(); }
         }
 
         public String Title
@@ -772,31 +771,31 @@ namespace ElnoRo
 
         public DOC_PRINT_TYPE DocPrint
         {
-            set { mcFileInfo.setDocPrint(value); }
-            get { return mcFileInfo.getDocPrint(); }
+            set { mcFileInfo.setDocPrint((LanteTro.DOC_PRINT_TYPE)value); }
+            get { return (DOC_PRINT_TYPE)mcFileInfo.getDocPrint(); }
         }
 
         public DOC_EDIT_TYPE DocEdit
         {
-            set { mcFileInfo.setDocEdit(value); }
-            get { return mcFileInfo.getDocEdit(); }
+            set { mcFileInfo.setDocEdit((LanteTro.DOC_EDIT_TYPE)value); }
+            get { return (DOC_EDIT_TYPE)mcFileInfo.getDocEdit(); }
         }
 
         public ENCRYPT_TYPE EncryptType
         {
-            get { return mcFileInfo.getEncryptType(); }
+            get { return (ENCRYPT_TYPE)mcFileInfo.getEncryptType(); }
         }
 
         public PAGE_LAYOUT_TYPE PageLayout
         {
-            set { mcFileInfo.setPageLayout(value); }
-            get { return mcFileInfo.getPageLayout(); }
+            set { mcFileInfo.setPageLayout((LanteTro.PAGE_LAYOUT_TYPE)value); }
+            get { return (PAGE_LAYOUT_TYPE)mcFileInfo.getPageLayout(); }
         }
 
         public PAGE_MODE_TYPE PageMode
         {
-            set { mcFileInfo.setPageMode(value); }
-            get { return mcFileInfo.getPageMode(); }
+            set { mcFileInfo.setPageMode((LanteTro.PAGE_MODE_TYPE)value); }
+            get { return (PAGE_MODE_TYPE)mcFileInfo.getPageMode(); }
         }
 
         public int OpenFirstPage
@@ -810,7 +809,7 @@ namespace ElnoRo
         /// </summary>
         public OPEN_ACTION_TYPE OpenActionFirstPage
         {
-            set { mcFileInfo.setOpenActionFirstPage(value); }
+            set { mcFileInfo.setOpenActionFirstPage((LanteTro.OPEN_ACTION_TYPE)value); }
         }
 
         public int ViewPreference
@@ -821,14 +820,14 @@ namespace ElnoRo
 
         public NON_FULLSCREEN_TYPE NonFullScreen
         {
-            set { mcFileInfo.setNonFullScreen(value); }
-            get { return mcFileInfo.getNonFullScreen(); }
+            set { mcFileInfo.setNonFullScreen((LanteTro.NON_FULLSCREEN_TYPE)value); }
+            get { return (NON_FULLSCREEN_TYPE)mcFileInfo.getNonFullScreen(); }
         }
 
         public URI_STRING_TYPE URIActionType
         {
-            set { mcFileInfo.setURIActionsType(value); }
-            get { return mcFileInfo.getURIActionsType(); }
+            set { mcFileInfo.setURIActionsType((LanteTro.URI_STRING_TYPE)value); }
+            get { return (URI_STRING_TYPE)mcFileInfo.getURIActionsType(); }
         }
 
         public String URIActionString
@@ -931,8 +930,8 @@ namespace ElnoRo
 
         public OUTLINE_VIEW_TYPE ViewStyle
         {
-            set { mcOutlineInfo.setViewStyle(value); }
-            get { return mcOutlineInfo.getViewStyle(); }
+            set { mcOutlineInfo.setViewStyle((LanteTro.OUTLINE_VIEW_TYPE)value); }
+            get { return (OUTLINE_VIEW_TYPE)mcOutlineInfo.getViewStyle(); }
         }
         public LanteTro.AhOutlineInfo getAhOutlineInfo()
         {
@@ -1119,6 +1118,14 @@ namespace ElnoRo
 
         public AhToolException(AH_ERROR_CODE errorCode)
         {
+            mcException = new LanteTro.AhToolException((LanteTro.AH_ERROR_CODE)errorCode);
+        }
+
+        /// <summary>
+        /// Carries the code of a native exception; the catch blocks of AhToolkit use this.
+        /// </summary>
+        public AhToolException(LanteTro.AH_ERROR_CODE errorCode)
+        {
             mcException = new LanteTro.AhToolException(errorCode);
         }
 
@@ -1134,7 +1141,7 @@ namespace ElnoRo
 
         public AH_ERROR_CODE ErrorCode
         {
-            get { return mcException.getErrorCode(); }
+            get { return (AH_ERROR_CODE)mcException.getErrorCode(); }
         }
 
         public String ErrorMessage

@@ -24,13 +24,15 @@ namespace ElnoRo {
             mcToolkit.Dispose();
         }
 
-        /// <summary>
-        /// Unlike the other members, this is not wrapped in try/catch, so a native AhToolException
-        /// escapes here unconverted.
-        /// </summary>
         public int PageNumber {
             get {
-                return mcToolkit.getOutlineMaxpage();
+                try {
+                    return mcToolkit.getOutlineMaxpage();
+                }
+                catch (LanteTro.AhToolException ex) {
+                    AhToolException newException = new AhToolException(ex.getErrorCode());
+                    throw newException;
+                }
             }
         }
 

@@ -38,19 +38,19 @@ namespace ElnoRo {
 
         public WATERMARK_PAGE_TYPE OutputPageType {
             set {
-                mcWaterMarkInfo.setOutputPageType(value);
+                mcWaterMarkInfo.setOutputPageType((LanteTro.WATERMARK_PAGE_TYPE)value);
             }
         }
 
         public WATERMARK_BLOCK_TYPE BlockType {
             set {
-                mcWaterMarkInfo.setBlockType(value);
+                mcWaterMarkInfo.setBlockType((LanteTro.WATERMARK_BLOCK_TYPE)value);
             }
         }
 
         public WATERMARK_ORDER_TYPE OrderType {
             set {
-                mcWaterMarkInfo.setOrderType(value);
+                mcWaterMarkInfo.setOrderType((LanteTro.WATERMARK_ORDER_TYPE)value);
             }
         }
 

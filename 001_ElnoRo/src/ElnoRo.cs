@@ -1,6 +1,5 @@
 namespace ElnoRo {
     using LanteTro;
-    using Microsoft.VisualC;
 
     /// <summary>
     /// Plain settings bag for one annotation. Which fields apply depends on AnnotType; for example,

@@ -124,9 +124,25 @@ namespace LanteTro
             return AhDateInfo_getOffset(m_AhDateInfo);
         }
 
+        /// <summary>
+        /// Returns the same pointer held here, not a copy.
+        /// </summary>
+        public unsafe TortaNixCP.AhDateInfo* getDateInfo()
+        {
+            return m_AhDateInfo;
+        }
+
+        /// <summary>
+        /// The date in PDF form, such as D:20200102030405+09'00'.
+        /// </summary>
+        public unsafe String getDateString()
+        {
+            return Marshal.PtrToStringUni(AhDateInfo_getDateString(m_AhDateInfo)) ?? "";
+        }
+
         //method to import from TortaNixCP
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhDateInfo* AhDateInfo_new();
 
         /// <summary>
@@ -134,60 +150,64 @@ namespace LanteTro
         /// native calls. These calls are frequent and small.
         /// </summary>
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhDateInfo_setYear(TortaNixCP.AhDateInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhDateInfo_getYear(TortaNixCP.AhDateInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhDateInfo_setMonth(TortaNixCP.AhDateInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhDateInfo_getMonth(TortaNixCP.AhDateInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhDateInfo_setDay(TortaNixCP.AhDateInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhDateInfo_getDay(TortaNixCP.AhDateInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhDateInfo_setHour(TortaNixCP.AhDateInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhDateInfo_getHour(TortaNixCP.AhDateInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhDateInfo_setMin(TortaNixCP.AhDateInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhDateInfo_getMin(TortaNixCP.AhDateInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhDateInfo_setSec(TortaNixCP.AhDateInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhDateInfo_getSec(TortaNixCP.AhDateInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhDateInfo_setOffset(TortaNixCP.AhDateInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhDateInfo_getOffset(TortaNixCP.AhDateInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static IntPtr AhDateInfo_getDateString(TortaNixCP.AhDateInfo* value);
     }
 
 }

@@ -322,74 +322,127 @@ namespace LanteTro
             AhFileInfo_setIModeRedistributionProhibitedString(m_AhFileInfo);
         }
 
+        public unsafe String getStringData(STRING_TYPE type)
+        {
+            return Marshal.PtrToStringUni(AhFileInfo_getStringData(m_AhFileInfo, (int)type)) ?? "";
+        }
+
+        public unsafe void setStringData(STRING_TYPE type, String data)
+        {
+            AhFileInfo_setStringData(m_AhFileInfo, (int)type, data);
+        }
+
+        /// <summary>
+        /// Copies the native date of the given type into date's own record.
+        /// </summary>
+        public unsafe void getDateData(DATE_TYPE type, AhDateInfo date)
+        {
+            AhFileInfo_getDateData(m_AhFileInfo, (int)type, date.getDateInfo());
+        }
+
+        public unsafe void setDateData(DATE_TYPE type, AhDateInfo date)
+        {
+            AhFileInfo_setDateData(m_AhFileInfo, (int)type, date.getDateInfo());
+        }
+
+        public unsafe void setUserPassword(String password)
+        {
+            AhFileInfo_setUserPassword(m_AhFileInfo, password);
+        }
+
+        public unsafe void setOwnerPassword(String password)
+        {
+            AhFileInfo_setOwnerPassword(m_AhFileInfo, password);
+        }
+
+        public unsafe String getURIActionsURI()
+        {
+            return Marshal.PtrToStringUni(AhFileInfo_getURIActionsURI(m_AhFileInfo)) ?? "";
+        }
+
+        public unsafe void setURIActionsURI(String uri)
+        {
+            AhFileInfo_setURIActionsURI(m_AhFileInfo, uri);
+        }
+
+        public unsafe String getPDFHeaderString()
+        {
+            return Marshal.PtrToStringUni(AhFileInfo_getPDFHeaderString(m_AhFileInfo)) ?? "";
+        }
+
+        public unsafe void setPDFHeaderString(String header)
+        {
+            AhFileInfo_setPDFHeaderString(m_AhFileInfo, header);
+        }
+
         //method to import from TortaNixCP
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhFileInfo* AhFileInfo_new();
 
         //methods for corresponding members are defined here
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getPdfVersion(TortaNixCP.AhFileInfo* value);
 
         //corresponding methods to setter and getter
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setPdfVersion(TortaNixCP.AhFileInfo* value, int param);
 
         /// <summary>
         /// Only a getter is declared; the page count cannot be set through this class.
         /// </summary>
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getMaxPageNumber(TortaNixCP.AhFileInfo* value);        
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhFileInfo_getHaveUserPassword(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhFileInfo_getHaveOwnerPassword(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhFileInfo_getHaveOpenOwnerPassword(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhFileInfo_getWebOptimize(TortaNixCP.AhFileInfo* value);        
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhFileInfo_getCopyPermission(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setCopyPermission(TortaNixCP.AhFileInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhFileInfo_getAccessPermission(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setAccessPermission(TortaNixCP.AhFileInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getDocPrint(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setDocPrint(TortaNixCP.AhFileInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getDocEdit(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setDocEdit(TortaNixCP.AhFileInfo* value, int param);
 
         /// <summary>
@@ -397,110 +450,150 @@ namespace LanteTro
         /// ENCRYPT_TYPE.
         /// </summary>
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getEncryptType(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getViewPreference(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setViewPreference(TortaNixCP.AhFileInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getPageLayout(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setPageLayout(TortaNixCP.AhFileInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getPageMode(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setPageMode(TortaNixCP.AhFileInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getOpenFirstPage(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setOpenFirstPage(TortaNixCP.AhFileInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setOpenActionFirstPage(TortaNixCP.AhFileInfo* value, int action);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getNonFullScreen(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setNonFullScreen(TortaNixCP.AhFileInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhFileInfo_getURIActionsType(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setURIActionsType(TortaNixCP.AhFileInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe extern static Boolean AhFileInfo_getDocInfo(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setDocInfo(TortaNixCP.AhFileInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhFileInfo_getEncryption(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setEncryption(TortaNixCP.AhFileInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setWebOptimize(TortaNixCP.AhFileInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhFileInfo_getCanOutlines(TortaNixCP.AhFileInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setCanOutlines(TortaNixCP.AhFileInfo* value, Boolean param);
 
         //写入 文档加密信息 相关的函数
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setHaveUserPassword(TortaNixCP.AhFileInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setHaveOwnerPassword(TortaNixCP.AhFileInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setBinaryUserPassword(TortaNixCP.AhFileInfo* value, byte* param, int cnt);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setBinaryOwnerPassword(TortaNixCP.AhFileInfo* value, byte* param, int cnt);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhFileInfo_setIModeRedistributionProhibitedString(TortaNixCP.AhFileInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static IntPtr AhFileInfo_getStringData(TortaNixCP.AhFileInfo* value, int type);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhFileInfo_setStringData(TortaNixCP.AhFileInfo* value, int type, [MarshalAs(UnmanagedType.LPWStr)] String param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhFileInfo_getDateData(TortaNixCP.AhFileInfo* value, int type, TortaNixCP.AhDateInfo* date);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhFileInfo_setDateData(TortaNixCP.AhFileInfo* value, int type, TortaNixCP.AhDateInfo* date);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhFileInfo_setUserPassword(TortaNixCP.AhFileInfo* value, [MarshalAs(UnmanagedType.LPWStr)] String param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhFileInfo_setOwnerPassword(TortaNixCP.AhFileInfo* value, [MarshalAs(UnmanagedType.LPWStr)] String param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static IntPtr AhFileInfo_getURIActionsURI(TortaNixCP.AhFileInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhFileInfo_setURIActionsURI(TortaNixCP.AhFileInfo* value, [MarshalAs(UnmanagedType.LPWStr)] String param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static IntPtr AhFileInfo_getPDFHeaderString(TortaNixCP.AhFileInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhFileInfo_setPDFHeaderString(TortaNixCP.AhFileInfo* value, [MarshalAs(UnmanagedType.LPWStr)] String param);
     }
 
 }

@@ -156,25 +156,57 @@ namespace LanteTro
             AhOutlineInfo_setOutlineExpand(m_AhOutlineInfo, expand);
         }
 
+        public unsafe float getViewParam1() { return AhOutlineInfo_getViewParam(m_AhOutlineInfo, 0); }
+
+        public unsafe float getViewParam2() { return AhOutlineInfo_getViewParam(m_AhOutlineInfo, 1); }
+
+        public unsafe float getViewParam3() { return AhOutlineInfo_getViewParam(m_AhOutlineInfo, 2); }
+
+        public unsafe float getViewParam4() { return AhOutlineInfo_getViewParam(m_AhOutlineInfo, 3); }
+
+        public unsafe bool getViewParamNullState1() { return AhOutlineInfo_getViewParamNullState(m_AhOutlineInfo, 0) != 0; }
+
+        public unsafe bool getViewParamNullState2() { return AhOutlineInfo_getViewParamNullState(m_AhOutlineInfo, 1) != 0; }
+
+        public unsafe bool getViewParamNullState3() { return AhOutlineInfo_getViewParamNullState(m_AhOutlineInfo, 2) != 0; }
+
+        public unsafe bool getViewParamNullState4() { return AhOutlineInfo_getViewParamNullState(m_AhOutlineInfo, 3) != 0; }
+
+        public unsafe String getTitle()
+        {
+            return Marshal.PtrToStringUni(AhOutlineInfo_getTitle(m_AhOutlineInfo)) ?? "";
+        }
+
+        public unsafe void setTitle(String title)
+        {
+            AhOutlineInfo_setTitle(m_AhOutlineInfo, title);
+        }
+
+        public unsafe float getColorR() { return AhOutlineInfo_getColor(m_AhOutlineInfo, 0); }
+
+        public unsafe float getColorG() { return AhOutlineInfo_getColor(m_AhOutlineInfo, 1); }
+
+        public unsafe float getColorB() { return AhOutlineInfo_getColor(m_AhOutlineInfo, 2); }
+
         //method to import from TortaNixCP
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhOutlineInfo* AhOutlineInfo_new();
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhOutlineInfo_getViewStyle(TortaNixCP.AhOutlineInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhOutlineInfo_setViewStyle(TortaNixCP.AhOutlineInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhOutlineInfo_setViewParam(TortaNixCP.AhOutlineInfo* value, float p1, float p2, float p3, float p4);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhOutlineInfo_setViewParamNullState(TortaNixCP.AhOutlineInfo* value, 
                     [MarshalAs(UnmanagedType.U1)] Boolean p1, 
                     [MarshalAs(UnmanagedType.U1)] Boolean p2, 
@@ -183,48 +215,68 @@ namespace LanteTro
                 );
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhOutlineInfo_getCurrentPage(TortaNixCP.AhOutlineInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhOutlineInfo_setCurrentPage(TortaNixCP.AhOutlineInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhOutlineInfo_setColor(TortaNixCP.AhOutlineInfo* value, float r, float g, float b);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhOutlineInfo_getFontType(TortaNixCP.AhOutlineInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhOutlineInfo_setFontType(TortaNixCP.AhOutlineInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhOutlineInfo_getParentIndex(TortaNixCP.AhOutlineInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhOutlineInfo_setParentIndex(TortaNixCP.AhOutlineInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhOutlineInfo_getCurrentIndex(TortaNixCP.AhOutlineInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhOutlineInfo_getHasChildren(TortaNixCP.AhOutlineInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static Boolean AhOutlineInfo_getOutlineExpand(TortaNixCP.AhOutlineInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhOutlineInfo_setOutlineExpand(TortaNixCP.AhOutlineInfo* value, [MarshalAs(UnmanagedType.U1)] Boolean param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static float AhOutlineInfo_getViewParam(TortaNixCP.AhOutlineInfo* value, int index);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static int AhOutlineInfo_getViewParamNullState(TortaNixCP.AhOutlineInfo* value, int index);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static IntPtr AhOutlineInfo_getTitle(TortaNixCP.AhOutlineInfo* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhOutlineInfo_setTitle(TortaNixCP.AhOutlineInfo* value, [MarshalAs(UnmanagedType.LPWStr)] String param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static float AhOutlineInfo_getColor(TortaNixCP.AhOutlineInfo* value, int index);
     }
 
 }

@@ -71,18 +71,30 @@ namespace LanteTro
             return AhStringObject_size(m_AhStringObject);
         }
 
+        /// <summary>
+        /// Appends a copy of str to the native list.
+        /// </summary>
+        public unsafe void push(String str)
+        {
+            AhStringObject_push(m_AhStringObject, str);
+        }
+
         //method to import from TortaNixCP
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhStringObject* AhStringObject_new();
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhStringObject_clear(TortaNixCP.AhStringObject* value);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhStringObject_size(TortaNixCP.AhStringObject* value);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhStringObject_push(TortaNixCP.AhStringObject* value, [MarshalAs(UnmanagedType.LPWStr)] String param);
     }
 
 }

@@ -39,10 +39,31 @@ namespace LanteTro
             return (AH_ERROR_CODE)AhToolException_getErrorCode(m_AhToolException);
         }
 
+        /// <summary>
+        /// Creates the native record that holds code and the message naming it.
+        /// </summary>
+        public unsafe AhToolException(AH_ERROR_CODE code)
+        {
+            m_AhToolException = AhToolException_new((int)code);
+        }
+
+        public unsafe String getErrorMessage()
+        {
+            return Marshal.PtrToStringUni(AhToolException_getErrorMessage(m_AhToolException)) ?? "";
+        }
+
         //method to import from TortaNixCP
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static int AhToolException_getErrorCode(TortaNixCP.AhToolException* value); 
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static TortaNixCP.AhToolException* AhToolException_new(int code);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static IntPtr AhToolException_getErrorMessage(TortaNixCP.AhToolException* value);
     }
 
 }

@@ -129,58 +129,70 @@ namespace LanteTro
             AhWaterMarkInfo_setPrintWaterMark(m_AhWaterMarkInfo, flag);
         }
 
+        /// <summary>
+        /// Pages for WATERMARK_PAGE_CUSTOM, such as "1,3-4".
+        /// </summary>
+        public unsafe void setOutputPageNo(String pageNo)
+        {
+            AhWaterMarkInfo_setOutputPageNo(m_AhWaterMarkInfo, pageNo);
+        }
+
         //method to import from TortaNixCP
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhWaterMarkInfo* AhWaterMarkInfo_new();
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setBlockType(TortaNixCP.AhWaterMarkInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setOrderType(TortaNixCP.AhWaterMarkInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setOutputPageType(TortaNixCP.AhWaterMarkInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setNotInFirstPage(TortaNixCP.AhWaterMarkInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setNotInLastPage(TortaNixCP.AhWaterMarkInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setMargin(TortaNixCP.AhWaterMarkInfo* value, float left, float bottom, float right, float top);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setTiling(TortaNixCP.AhWaterMarkInfo* value, Boolean param);        
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setTilingPatternSize(TortaNixCP.AhWaterMarkInfo* value, float width, float height);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setScale(TortaNixCP.AhWaterMarkInfo* value, int param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setTransparence(TortaNixCP.AhWaterMarkInfo* value, float param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setViewWaterMark(TortaNixCP.AhWaterMarkInfo* value, Boolean param);
 
         [SuppressUnmanagedCodeSecurity]
-        [MethodImpl(MethodImplOptions.Unmanaged)]
+        [DllImport("TortaNixCP")]
         private unsafe extern static void AhWaterMarkInfo_setPrintWaterMark(TortaNixCP.AhWaterMarkInfo* value, Boolean param);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhWaterMarkInfo_setOutputPageNo(TortaNixCP.AhWaterMarkInfo* value, [MarshalAs(UnmanagedType.LPWStr)] String param);
     }
 
 }

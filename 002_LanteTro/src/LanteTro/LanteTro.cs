@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using LanteTro;
-using MelvoDex;
+using TortaNixCP;
 using System.IO;
 
 namespace LanteTro
@@ -124,7 +124,8 @@ namespace LanteTro
   public enum DATE_TYPE
     {
       DATE_MODIFY =	2,
-			DATE_CREATE =	1
+			DATE_CREATE =	1,
+			CREATE_DATE = DATE_CREATE, MODIFY_DATE = DATE_MODIFY
     }
 
   /// <summary>
@@ -319,7 +320,9 @@ namespace LanteTro
 			STRING_KEYWORD =	4,
 			STRING_AUTHOR =		3,
 			STRING_SUBTITLE =	2,
-			STRING_TITLE =		1
+			STRING_TITLE =		1,
+			TITLE = STRING_TITLE, SUBJECT = STRING_SUBTITLE, AUTHOR = STRING_AUTHOR,
+			KEYWORD = STRING_KEYWORD, CREATOR = STRING_CREATOR, PRODUCER = STRING_PRODUCER
     }
 
   /// <summary>
@@ -402,7 +405,7 @@ namespace LanteTro
 
   public partial class AhToolkit : IDisposable
     {
-      protected unsafe MelvoDex.AhToolkit* m_AhToolkit=null;
+      protected unsafe TortaNixCP.AhToolkit* m_AhToolkit=null;
       protected bool disposed;
       protected unsafe void* m_inputWorkStream=null;
 
@@ -412,8 +415,8 @@ namespace LanteTro
 				// The native toolkit object lives in unmanaged memory. AllocHGlobal leaves it
 				// uninitialised, so the next line must write a default instance before any member
 				// is called.
-				m_AhToolkit = (MelvoDex.AhToolkit*)Marshal.AllocHGlobal(sizeof(MelvoDex.AhToolkit));
-				*m_AhToolkit = new MelvoDex.AhToolkit();
+				m_AhToolkit = (TortaNixCP.AhToolkit*)Marshal.AllocHGlobal(sizeof(TortaNixCP.AhToolkit));
+				*m_AhToolkit = new TortaNixCP.AhToolkit();
 				m_inputWorkStream = null;
 				disposed = false;
 			}
@@ -435,7 +438,8 @@ namespace LanteTro
                         Marshal.FreeHGlobal((IntPtr)m_AhToolkit);
                       }
 				           	// FreeHGlobal ignores a zero pointer, so this also holds when no input
-				           	// stream was ever attached.
+				           	// stream was ever attached. The work stream's temporary file goes with it.
+				           	ah_WorkStream.release((ah_WorkStream*)m_inputWorkStream);
 				           	Marshal.FreeHGlobal((IntPtr)m_inputWorkStream);
                  }
 		           }
@@ -553,7 +557,7 @@ namespace LanteTro
       {
 		    // This passes the native block behind outlineInfo, so the call reads or writes that
 		    // object's own data.
-		    MelvoDex.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
+		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
 		    return m_AhToolkit->enumOutline(parentIndex, ohOutlineInfo);
       }
 
@@ -563,7 +567,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool nextOutline(AhOutlineInfo outlineInfo)
       {
-		    MelvoDex.AhOutlineInfo *ohOutlineInfo = outlineInfo.getOutlineInfo();
+		    TortaNixCP.AhOutlineInfo *ohOutlineInfo = outlineInfo.getOutlineInfo();
 		    // There is no index here. The position carries over from the preceding enumOutline in
 		    // the native toolkit, so call enumOutline first.
 		    return m_AhToolkit->nextOutline(ohOutlineInfo);
@@ -575,7 +579,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool modifyOutline(AhOutlineInfo outlineInfo)
       {
-		    MelvoDex.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
+		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
 		    return m_AhToolkit->modifyOutline(ohOutlineInfo);
       }
 
@@ -594,7 +598,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool addOutline(AhOutlineInfo outlineInfo)
       {
-		    MelvoDex.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
+		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
 		    return m_AhToolkit->addOutline(ohOutlineInfo);
       }
 
@@ -604,7 +608,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool insertOutline(int outlineIndex, AhOutlineInfo outlineInfo)
       {
-		    MelvoDex.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
+		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
 		    return m_AhToolkit->insertOutline(outlineIndex, ohOutlineInfo);
       }
 
@@ -614,7 +618,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool appendOutline(int outlineIndex, AhOutlineInfo outlineInfo)
       {
-		    MelvoDex.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
+		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
 		    return m_AhToolkit->appendOutline(outlineIndex, ohOutlineInfo);
       }
       
@@ -625,7 +629,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool enumAnnot(int page, AhAnnotInfo annotInfo)
       {
-		    MelvoDex.AhAnnotInfo *config = annotInfo.getAnnotInfo();
+		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
 		    // This starts an annotation walk for one page. nextAnnot continues it on the same
 		    // AhAnnotInfo.
 		    return m_AhToolkit->enumAnnot(page,config);
@@ -637,7 +641,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool nextAnnot(AhAnnotInfo annotInfo)
       {
-		    MelvoDex.AhAnnotInfo *config = annotInfo.getAnnotInfo();
+		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
 		    return m_AhToolkit->nextAnnot(config);
       }
 
@@ -647,7 +651,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool modifyAnnot(int page, AhAnnotInfo annotInfo)
       {
-		    MelvoDex.AhAnnotInfo *config = annotInfo.getAnnotInfo();
+		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
 		    return m_AhToolkit->modifyAnnot(page, config);
       }
 
@@ -657,7 +661,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool deleteAnnot(int page, AhAnnotInfo annotInfo)
       {
-		    MelvoDex.AhAnnotInfo *config = annotInfo.getAnnotInfo();
+		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
 		    return m_AhToolkit->deleteAnnot(page, config);
       }
 
@@ -676,7 +680,7 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool createAnnot(int page, AhAnnotInfo annotInfo)
       {
-		    MelvoDex.AhAnnotInfo* ohAnnotInfo = annotInfo.getAnnotInfo();
+		    TortaNixCP.AhAnnotInfo* ohAnnotInfo = annotInfo.getAnnotInfo();
 		    return m_AhToolkit->createAnnot(page, ohAnnotInfo);
       }
     }

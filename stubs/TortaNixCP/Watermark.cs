@@ -1,0 +1,162 @@
+// STAND-IN for the native PDF engine TortaNixCP, which cannot be had.
+// Watermarks: the first page of the watermark PDF becomes a form XObject that is drawn on the
+// chosen pages, with its opacity in an ExtGState and its visibility in an optional content group.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using LanteTro;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Advanced;
+using PdfSharp.Pdf.IO;
+
+namespace TortaNixCP
+{
+    internal sealed unsafe partial class Engine
+    {
+        public void addPDFWaterMark(string input, string password, string water, string waterPassword, string output,
+            AhWaterMarkInfo* w, AhFileInfo* setInfo)
+        {
+            PdfDocument doc = open(input, password, PdfDocumentOpenMode.Modify).doc;
+            PdfDocument mark = open(water, waterPassword, PdfDocumentOpenMode.Import).doc;
+            int count = doc.PageCount;
+            IEnumerable<int> pages = w->outputPageType switch
+            {
+                1 => new[] { 1 },
+                2 => new[] { count },
+                3 => Enumerable.Range(1, count).Where(p => p % 2 == 1),
+                4 => Enumerable.Range(1, count).Where(p => p % 2 == 0),
+                5 => pageList(Native.str(w->outputPageNo), count, AH_ERROR_CODE.INVALID_PARAMETER_VALUE),
+                _ => Enumerable.Range(1, count),
+            };
+            pages = pages.Where(p => !(w->notInFirst != 0 && p == 1) && !(w->notInLast != 0 && p == count)).Distinct();
+
+            PdfDictionary form = importForm(doc, mark.Pages[0], out double formWidth, out double formHeight);
+            form.Elements["/OC"] = optionalContent(doc, w->view != 0, w->print != 0).Reference;
+            var state = new PdfDictionary(doc);
+            double alpha = Math.Clamp(1.0 - w->transparence, 0.0, 1.0);
+            state.Elements.SetName("/Type", "/ExtGState");
+            state.Elements.SetReal("/CA", alpha);
+            state.Elements.SetReal("/ca", alpha);
+            doc.Internals.AddObject(state);
+
+            double scale = w->scale / 100.0, width = formWidth * scale, height = formHeight * scale;
+            foreach (int number in pages)
+            {
+                PdfPage page = doc.Pages[number - 1];
+                PdfRectangle box = page.MediaBox;
+                double left = box.X1 + w->margin[0], bottom = box.Y1 + w->margin[1];
+                double right = box.X2 - w->margin[2], top = box.Y2 - w->margin[3];
+                var places = new List<(double x, double y)>();
+                if (w->tiling != 0)
+                {
+                    double cellWidth = w->tileWidth > 0 ? w->tileWidth : width, cellHeight = w->tileHeight > 0 ? w->tileHeight : height;
+                    for (double y = top - cellHeight; y > bottom - cellHeight; y -= cellHeight)
+                        for (double x = left; x < right; x += cellWidth)
+                            places.Add((x, y));
+                }
+                else
+                    places.Add((w->blockType switch { 1 or 3 => right - width, 4 => (left + right - width) / 2, _ => left },
+                                w->blockType switch { 2 or 3 => bottom, 4 => (bottom + top - height) / 2, _ => top - height }));
+
+                PdfDictionary resources = page.Resources;
+                string formName = "/TNWaterMark", stateName = "/TNWaterMarkGS";
+                subDictionary(doc, resources, "/XObject").Elements[formName] = form.Reference;
+                subDictionary(doc, resources, "/ExtGState").Elements[stateName] = state.Reference;
+                var content = new StringBuilder();
+                foreach (var (x, y) in places)
+                    content.Append(string.Format(CultureInfo.InvariantCulture, "q {0} gs {1:0.####} 0 0 {2:0.####} {3:0.####} {4:0.####} cm {5} Do Q\n",
+                        stateName, scale, scale, x, y, formName));
+                if (w->orderType == 1)
+                    page.Contents.PrependContent().CreateStream(Encoding.ASCII.GetBytes(content.ToString()));
+                else
+                {
+                    page.Contents.PrependContent().CreateStream(Encoding.ASCII.GetBytes("q\n"));
+                    page.Contents.AppendContent().CreateStream(Encoding.ASCII.GetBytes("Q\n" + content));
+                }
+            }
+            save(doc, output, setInfo);
+        }
+
+        static PdfDictionary subDictionary(PdfDocument doc, PdfDictionary parent, string key)
+        {
+            PdfDictionary child = parent.Elements.GetDictionary(key);
+            if (child == null)
+                parent.Elements[key] = child = new PdfDictionary(doc);
+            return child;
+        }
+
+        /// <summary>
+        /// Imports a page of another document into doc as a form XObject whose box is the page's
+        /// MediaBox, moved to the origin.
+        /// </summary>
+        static PdfDictionary importForm(PdfDocument doc, PdfPage source, out double width, out double height)
+        {
+            PdfPage imported = doc.AddPage(source);
+            doc.Pages.Remove(imported);
+            PdfRectangle box = imported.MediaBox;
+            width = box.Width;
+            height = box.Height;
+            var bytes = new List<byte>();
+            foreach (PdfContent part in imported.Contents)
+            {
+                bytes.AddRange(part.Stream.UnfilteredValue);
+                bytes.Add((byte)'\n');
+            }
+            var form = new PdfDictionary(doc);
+            form.Elements.SetName("/Type", "/XObject");
+            form.Elements.SetName("/Subtype", "/Form");
+            form.Elements["/BBox"] = new PdfArray(doc, new PdfReal(0), new PdfReal(0), new PdfReal(width), new PdfReal(height));
+            form.Elements["/Matrix"] = new PdfArray(doc, new PdfReal(1), new PdfReal(0), new PdfReal(0), new PdfReal(1), new PdfReal(-box.X1), new PdfReal(-box.Y1));
+            form.Elements["/Resources"] = imported.Elements["/Resources"] ?? new PdfDictionary(doc);
+            form.CreateStream(bytes.ToArray());
+            doc.Internals.AddObject(form);
+            return form;
+        }
+
+        /// <summary>An optional content group shown on screen and in print as view and print say.</summary>
+        static PdfDictionary optionalContent(PdfDocument doc, bool view, bool print)
+        {
+            var group = new PdfDictionary(doc);
+            group.Elements.SetName("/Type", "/OCG");
+            group.Elements.SetString("/Name", "Watermark");
+            var usage = new PdfDictionary(doc);
+            var viewState = new PdfDictionary(doc);
+            viewState.Elements.SetName("/ViewState", view ? "/ON" : "/OFF");
+            var printState = new PdfDictionary(doc);
+            printState.Elements.SetName("/PrintState", print ? "/ON" : "/OFF");
+            usage.Elements["/View"] = viewState;
+            usage.Elements["/Print"] = printState;
+            group.Elements["/Usage"] = usage;
+            doc.Internals.AddObject(group);
+
+            PdfDictionary catalog = doc.Internals.Catalog;
+            PdfDictionary properties = subDictionary(doc, catalog, "/OCProperties");
+            PdfArray groups = properties.Elements.GetArray("/OCGs");
+            if (groups == null)
+                properties.Elements["/OCGs"] = groups = new PdfArray(doc);
+            groups.Elements.Add(group.Reference);
+            PdfDictionary defaults = subDictionary(doc, properties, "/D");
+            PdfArray auto = defaults.Elements.GetArray("/AS");
+            if (auto == null)
+                defaults.Elements["/AS"] = auto = new PdfArray(doc);
+            foreach (string usageEvent in new[] { "/View", "/Print" })
+            {
+                var entry = new PdfDictionary(doc);
+                entry.Elements.SetName("/Event", usageEvent);
+                entry.Elements["/OCGs"] = new PdfArray(doc, group.Reference);
+                entry.Elements["/Category"] = new PdfArray(doc, new PdfName(usageEvent));
+                auto.Elements.Add(entry);
+            }
+            if (!view)
+            {
+                PdfArray off = defaults.Elements.GetArray("/OFF");
+                if (off == null)
+                    defaults.Elements["/OFF"] = off = new PdfArray(doc);
+                off.Elements.Add(group.Reference);
+            }
+            return group;
+        }
+    }
+}
