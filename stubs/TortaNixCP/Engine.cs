@@ -286,6 +286,7 @@ namespace TortaNixCP
         public void save(PdfDocument doc, string path, AhFileInfo* s)
         {
             checkPages(doc.PageCount);
+            Outlines.fixCounts(doc.Outlines);
             PdfDictionary catalog = doc.Internals.Catalog;
             if (s->docInfo != 0)
             {
@@ -541,6 +542,7 @@ namespace TortaNixCP
         {
             Opened current = session();
             var memory = new MemoryStream();
+            Outlines.fixCounts(current.doc.Outlines);
             current.doc.Save(memory, false);
             byte[] plain = memory.ToArray();
             save(read(plain, "", PdfDocumentOpenMode.Modify), output, setInfo);

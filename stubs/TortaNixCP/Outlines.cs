@@ -93,7 +93,7 @@ namespace TortaNixCP
             info->currentIndex = index;
             info->parentIndex = m_parents[index];
             info->hasChildren = item.Outlines.Count > 0 ? 1 : 0;
-            info->expand = item.Opened ? 1 : 0;
+            info->expand = isOpen(item) ? 1 : 0;
             info->fontType = (int)item.Style;
             info->color[0] = (float)(item.TextColor.R / 255.0);
             info->color[1] = (float)(item.TextColor.G / 255.0);
@@ -131,6 +131,7 @@ namespace TortaNixCP
                 return false;
             item.Title = Native.str(info->title);
             item.Opened = info->expand != 0;
+            item.Elements.SetInteger("/Count", info->expand != 0 ? 1 : -1);
             item.Style = (PdfOutlineStyle)(info->fontType & 3);
             item.TextColor = XColor.FromArgb((int)Math.Round(info->color[0] * 255), (int)Math.Round(info->color[1] * 255), (int)Math.Round(info->color[2] * 255));
             item.DestinationPage = info->currentPage > 0 ? m_doc.Pages[info->currentPage - 1] : null;
@@ -153,7 +154,10 @@ namespace TortaNixCP
             var item = new PdfOutline();
             if (!write(item, info))
                 return false;
-            into.Insert(position, item);
+            if (position == into.Count)
+                into.Add(item);
+            else
+                into.Insert(position, item);
             int index = m_next++;
             m_items[index] = item;
             m_indexes[item] = index;
@@ -197,6 +201,34 @@ namespace TortaNixCP
             forget(item);
             m_walk = null;
             return true;
+        }
+
+        /// <summary>
+        /// PDFsharp neither reads nor writes whether an item is open, so the engine keeps it in
+        /// the sign of /Count, as PDF does.
+        /// </summary>
+        static bool isOpen(PdfOutline item)
+        {
+            return item.Elements.GetInteger("/Count") > 0;
+        }
+
+        /// <summary>
+        /// Sets each item's /Count before a document is written: the number of visible
+        /// descendants of an open item, minus the number of children of a closed one.
+        /// </summary>
+        public static int fixCounts(PdfOutlineCollection items)
+        {
+            int visible = 0;
+            foreach (PdfOutline item in items)
+            {
+                int below = fixCounts(item.Outlines);
+                if (item.Outlines.Count == 0)
+                    item.Elements.Remove("/Count");
+                else
+                    item.Elements.SetInteger("/Count", isOpen(item) ? below : -item.Outlines.Count);
+                visible += 1 + (isOpen(item) ? below : 0);
+            }
+            return visible;
         }
 
         void forget(PdfOutline item)
