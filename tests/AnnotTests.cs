@@ -2,17 +2,8 @@ using ElnoRo;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 
-public class AnnotTests : IDisposable
+public class AnnotTests : ToolkitTest
 {
-    readonly Pdfs pdfs = new();
-    readonly AhToolkit toolkit = new();
-
-    public void Dispose()
-    {
-        toolkit.Dispose();
-        pdfs.Dispose();
-    }
-
     static PdfArray Numbers(PdfDocument doc, params double[] values)
         => new PdfArray(doc, values.Select(v => (PdfItem)new PdfReal(v)).ToArray());
 
@@ -113,6 +104,7 @@ public class AnnotTests : IDisposable
         Assert.True(toolkit.DeleteAnnot(1, stamp));
         Assert.False(toolkit.DeleteAnnot(1, stamp));
         toolkit.OutputOutline(pdfs.PathOf("out.pdf"), new AhFileInfo());
+        Pdfs.AssertSound(pdfs.PathOf("out.pdf"));
         toolkit.CloseOutline();
 
         toolkit.InputOutline(pdfs.PathOf("out.pdf"), "");

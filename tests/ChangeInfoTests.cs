@@ -1,17 +1,8 @@
 using ElnoRo;
 using PdfSharp.Pdf;
 
-public class ChangeInfoTests : IDisposable
+public class ChangeInfoTests : ToolkitTest
 {
-    readonly Pdfs pdfs = new();
-    readonly AhToolkit toolkit = new();
-
-    public void Dispose()
-    {
-        toolkit.Dispose();
-        pdfs.Dispose();
-    }
-
     static AhDateInfo Date(int year, int offset)
     {
         return new AhDateInfo { Year = year, Month = 12, Day = 31, Hour = 23, Min = 58, Sec = 59, Offset = offset };
@@ -56,6 +47,7 @@ public class ChangeInfoTests : IDisposable
         string output = pdfs.PathOf("out.pdf");
         toolkit.ChangeInfomation(input, "", output, set);
 
+        Pdfs.AssertSound(output, "new-owner");
         Assert.Throws<AhToolException>(() => ReadBack(output));
         AhFileInfo info = ReadBack(output, "new-owner");
         Assert.True(info.OpenOwnerPassword);

@@ -1,17 +1,8 @@
 using ElnoRo;
 using PdfSharp.Pdf;
 
-public class FileInfoTests : IDisposable
+public class FileInfoTests : ToolkitTest
 {
-    readonly Pdfs pdfs = new();
-    readonly AhToolkit toolkit = new();
-
-    public void Dispose()
-    {
-        toolkit.Dispose();
-        pdfs.Dispose();
-    }
-
     string Protected(int pages = 2) => pdfs.Make("protected.pdf", pages, doc =>
     {
         doc.Info.Title = "Title";

@@ -1,16 +1,7 @@
 using ElnoRo;
 
-public class MergeTests : IDisposable
+public class MergeTests : ToolkitTest
 {
-    readonly Pdfs pdfs = new();
-    readonly AhToolkit toolkit = new();
-
-    public void Dispose()
-    {
-        toolkit.Dispose();
-        pdfs.Dispose();
-    }
-
     /// <summary>The page widths of a PDF, which the tests use to tell its pages apart.</summary>
     static double[] Widths(string path, string password = "")
         => Pdfs.Read(path, password).Pages.Cast<PdfSharp.Pdf.PdfPage>().Select(p => p.MediaBox.Width).ToArray();
@@ -23,6 +14,7 @@ public class MergeTests : IDisposable
         toolkit.AppendMergeFile(a, "", "3,1");
         toolkit.AppendMergeFile(b, "", null);
         toolkit.MergeFile(pdfs.PathOf("out.pdf"), new AhFileInfo());
+        Pdfs.AssertSound(pdfs.PathOf("out.pdf"));
         Assert.Equal(new[] { 103.0, 101.0, 201.0 }, Widths(pdfs.PathOf("out.pdf")));
     }
 

@@ -2,17 +2,8 @@ using ElnoRo;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 
-public class OutlineTests : IDisposable
+public class OutlineTests : ToolkitTest
 {
-    readonly Pdfs pdfs = new();
-    readonly AhToolkit toolkit = new();
-
-    public void Dispose()
-    {
-        toolkit.Dispose();
-        pdfs.Dispose();
-    }
-
     string Nested() => pdfs.Make("nested.pdf", 3, doc =>
     {
         PdfOutline chapter = doc.Outlines.Add("Chapter", doc.Pages[1], true, PdfOutlineStyle.Bold, XColor.FromArgb(255, 0, 0));
@@ -121,6 +112,7 @@ public class OutlineTests : IDisposable
             Assert.True(toolkit.AddOutline(item));
         }
         toolkit.OutputOutline(pdfs.PathOf("out.pdf"), new AhFileInfo());
+        Pdfs.AssertSound(pdfs.PathOf("out.pdf"));
         toolkit.InputOutline(pdfs.PathOf("out.pdf"), "");
         var info = new AhOutlineInfo();
         bool more = toolkit.EnumOutline(0, info);

@@ -29,5 +29,29 @@ public sealed class Pdfs : IDisposable
     public static PdfDocument Read(string path, string password = "")
         => PdfReader.Open(path, password, PdfDocumentOpenMode.Import);
 
+    /// <summary>qpdf --check finds the file's structure sound (PDFsharp's reader forgives a broken one).</summary>
+    public static void AssertSound(string path, string password = "")
+    {
+        var start = new System.Diagnostics.ProcessStartInfo("qpdf", new[] { "--password=" + password, "--check", path }) { RedirectStandardOutput = true, RedirectStandardError = true };
+        using var qpdf = System.Diagnostics.Process.Start(start);
+        string report = qpdf.StandardOutput.ReadToEnd() + qpdf.StandardError.ReadToEnd();
+        qpdf.WaitForExit();
+        Assert.DoesNotContain("damaged", report);
+        Assert.True(qpdf.ExitCode is 0 or 3, report);
+    }
+
     public void Dispose() => Directory.Delete(Folder, true);
+}
+
+/// <summary>What every test class uses: a toolkit and a folder for its PDFs.</summary>
+public abstract class ToolkitTest : IDisposable
+{
+    protected readonly Pdfs pdfs = new();
+    protected readonly ElnoRo.AhToolkit toolkit = new();
+
+    public void Dispose()
+    {
+        toolkit.Dispose();
+        pdfs.Dispose();
+    }
 }

@@ -286,7 +286,7 @@ namespace TortaNixCP
         public void save(PdfDocument doc, string path, AhFileInfo* s)
         {
             checkPages(doc.PageCount);
-            Outlines.fixCounts(doc.Outlines);
+            prepareOutlines(doc);
             PdfDictionary catalog = doc.Internals.Catalog;
             if (s->docInfo != 0)
             {
@@ -364,6 +364,24 @@ namespace TortaNixCP
             {
                 throw fail(AH_ERROR_CODE.CANNOT_WRITE_PDF);
             }
+        }
+
+        /// <summary>
+        /// Sets the outline counts before a document is written. PDFsharp writes an empty outline
+        /// root into the cross-reference table but not into the file, so an empty root goes.
+        /// </summary>
+        static void prepareOutlines(PdfDocument doc)
+        {
+            PdfReference root = doc.Internals.Catalog.Elements.GetReference("/Outlines");
+            if (root == null)
+                return;
+            if (doc.Outlines.Count > 0)
+            {
+                Outlines.fixCounts(doc.Outlines);
+                return;
+            }
+            doc.Internals.Catalog.Elements.Remove("/Outlines");
+            doc.Internals.RemoveObject(root.Value);
         }
 
         static void setDate(PdfDocument doc, string key, AhDateInfo* date)
@@ -542,7 +560,7 @@ namespace TortaNixCP
         {
             Opened current = session();
             var memory = new MemoryStream();
-            Outlines.fixCounts(current.doc.Outlines);
+            prepareOutlines(current.doc);
             current.doc.Save(memory, false);
             byte[] plain = memory.ToArray();
             save(read(plain, "", PdfDocumentOpenMode.Modify), output, setInfo);

@@ -39,7 +39,7 @@ namespace TortaNixCP
             m_doc = doc;
             if (copiedFrom == null)
                 m_next = 1;
-            if (doc != null)
+            if (doc != null && root(false) != null)
                 index(doc.Outlines, copiedFrom?.Outlines, 0, old);
         }
 
@@ -55,11 +55,20 @@ namespace TortaNixCP
             }
         }
 
-        PdfOutlineCollection children(int index)
+        /// <summary>
+        /// The outline root; PDFsharp creates one when it is asked for it, so it is asked only when
+        /// the document has one or an item is to be added.
+        /// </summary>
+        PdfOutlineCollection root(bool create)
+        {
+            return create || m_doc.Internals.Catalog.Elements.ContainsKey("/Outlines") ? m_doc.Outlines : null;
+        }
+
+        PdfOutlineCollection children(int index, bool create = false)
         {
             m_engine.session();
             if (index == 0)
-                return m_doc.Outlines;
+                return root(create);
             return m_items.TryGetValue(index, out PdfOutline item) ? item.Outlines : null;
         }
 
@@ -169,7 +178,7 @@ namespace TortaNixCP
 
         public bool add(AhOutlineInfo* info)
         {
-            PdfOutlineCollection into = children(info->parentIndex);
+            PdfOutlineCollection into = children(info->parentIndex, true);
             return into != null && insert(into, into.Count, info->parentIndex, info);
         }
 

@@ -95,6 +95,7 @@ namespace TortaNixCP
         {
             PdfPage imported = doc.AddPage(source);
             doc.Pages.Remove(imported);
+            doc.Internals.RemoveObject(imported);
             PdfRectangle box = imported.MediaBox;
             width = box.Width;
             height = box.Height;
@@ -103,6 +104,8 @@ namespace TortaNixCP
             {
                 bytes.AddRange(part.Stream.UnfilteredValue);
                 bytes.Add((byte)'\n');
+                if (part.Reference != null)
+                    doc.Internals.RemoveObject(part);
             }
             var form = new PdfDictionary(doc);
             form.Elements.SetName("/Type", "/XObject");
@@ -110,6 +113,12 @@ namespace TortaNixCP
             form.Elements["/BBox"] = new PdfArray(doc, new PdfReal(0), new PdfReal(0), new PdfReal(width), new PdfReal(height));
             form.Elements["/Matrix"] = new PdfArray(doc, new PdfReal(1), new PdfReal(0), new PdfReal(0), new PdfReal(1), new PdfReal(-box.X1), new PdfReal(-box.Y1));
             form.Elements["/Resources"] = imported.Elements["/Resources"] ?? new PdfDictionary(doc);
+            // As a transparency group the form is painted as one object, so the opacity set
+            // around it holds whatever its own content sets.
+            var group = new PdfDictionary(doc);
+            group.Elements.SetName("/Type", "/Group");
+            group.Elements.SetName("/S", "/Transparency");
+            form.Elements["/Group"] = group;
             form.CreateStream(bytes.ToArray());
             doc.Internals.AddObject(form);
             return form;
