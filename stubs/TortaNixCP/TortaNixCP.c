@@ -74,7 +74,7 @@ typedef struct {
     int docInfo, encryption, canOutlines;
 } AhFileInfo;
 
-static const wch IMODE_MARKER[] = u"%TortaNixCP-IMODE-REDISTRIBUTION-PROHIBITED";
+static const wch IMODE_MARKER[] = u"%TortaNixCP-IMODE-REDISTRIBUTION-PROHIBITED\n";
 
 API AhFileInfo *AhFileInfo_new(void) { return calloc(1, sizeof(AhFileInfo)); }
 #define FI_INT(get, set, f) \
@@ -90,7 +90,6 @@ FI_INT(getViewPreference, setViewPreference, viewPreference)
 FI_INT(getPageLayout, setPageLayout, pageLayout)
 FI_INT(getPageMode, setPageMode, pageMode)
 FI_INT(getOpenFirstPage, setOpenFirstPage, openFirstPage)
-FI_INT(getOpenActionFirstPage, setOpenActionFirstPage, openActionFirstPage)
 FI_INT(getNonFullScreen, setNonFullScreen, nonFullScreen)
 FI_INT(getURIActionsType, setURIActionsType, uriActionsType)
 FI_BOOL(getCopyPermission, setCopyPermission, copyPermission)
@@ -102,6 +101,7 @@ FI_BOOL(getCanOutlines, setCanOutlines, canOutlines)
 FI_BOOL(getHaveUserPassword, setHaveUserPassword, haveUserPassword)
 FI_BOOL(getHaveOwnerPassword, setHaveOwnerPassword, haveOwnerPassword)
 API int AhFileInfo_getMaxPageNumber(AhFileInfo *p) { return p->maxPageNumber; }
+API void AhFileInfo_setOpenActionFirstPage(AhFileInfo *p, int v) { p->openActionFirstPage = v; }
 API int AhFileInfo_getHaveOpenOwnerPassword(AhFileInfo *p) { return p->openOwnerPassword; }
 API int AhFileInfo_getEncryptType(AhFileInfo *p) { return p->encryptType; }
 API const wch *AhFileInfo_getStringData(AhFileInfo *p, int type) { return type >= 1 && type <= 6 ? p->strings[type] : NULL; }
