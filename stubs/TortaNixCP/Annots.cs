@@ -16,6 +16,7 @@ namespace TortaNixCP
         static readonly string[] BorderStyles = { null, "/S", "/D", "/B", "/I", "/U" };
         static readonly string[] Highlights = { "/N", "/I", "/O", "/P" };
         static readonly string[] FileKeys = { "/F", "/Mac", "/DOS", "/Unix" };
+        static readonly string[] ViewStyles = { "/XYZ", "/Fit", "/FitH", "/FitV", "/FitR", "/FitB", "/FitBH", "/FitBV" };
 
         readonly Engine m_engine;
         readonly Dictionary<int, PdfDictionary> m_byHandle = new();
@@ -258,8 +259,7 @@ namespace TortaNixCP
             PdfItem target = array.Elements[0];
             info->linkPage = target is PdfInteger remote ? remote.Value + 1
                 : Engine.pageNumber(m_doc, (target as PdfReference)?.Value);
-            string[] styles = { "/XYZ", "/Fit", "/FitH", "/FitV", "/FitR", "/FitB", "/FitBH", "/FitBV" };
-            info->viewStyle = Array.IndexOf(styles, array.Elements.GetName(1)) + 1;
+            info->viewStyle = Array.IndexOf(ViewStyles, array.Elements.GetName(1)) + 1;
             for (int i = 0; i + 2 < array.Elements.Count && i < 4; i++)
             {
                 PdfItem value = array.Elements[i + 2];
@@ -387,10 +387,9 @@ namespace TortaNixCP
 
         PdfArray destination(PdfItem page, AhAnnotInfo* info)
         {
-            string[] styles = { "/XYZ", "/Fit", "/FitH", "/FitV", "/FitR", "/FitB", "/FitBH", "/FitBV" };
             int[] counts = { 3, 0, 1, 1, 4, 0, 1, 1 };
             int style = info->viewStyle >= 1 && info->viewStyle <= 8 ? info->viewStyle - 1 : 1;
-            var dest = new PdfArray(m_doc, page, new PdfName(styles[style]));
+            var dest = new PdfArray(m_doc, page, new PdfName(ViewStyles[style]));
             for (int i = 0; i < counts[style]; i++)
                 dest.Elements.Add(info->viewNull[i] != 0 ? PdfNull.Value : new PdfReal(info->viewParam[i]));
             return dest;
