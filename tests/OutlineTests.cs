@@ -145,4 +145,27 @@ public class OutlineTests : ToolkitTest
         Assert.Equal(AH_ERROR_CODE.AH_TOOLKIT_INPUT_OUTLINE_HAS_NOT_BEEN_CALLED, Code(() => toolkit.GetPaperSizeHight(1)));
         Assert.Equal(AH_ERROR_CODE.AH_TOOLKIT_INPUT_OUTLINE_HAS_NOT_BEEN_CALLED, Code(() => toolkit.OutputOutline(pdfs.PathOf("x.pdf"), new AhFileInfo())));
     }
+
+    [Fact]
+    public void The_user_password_opens_bookmarks_and_link_targets_for_reading_and_editing()
+    {
+        string path = pdfs.Make("protected.pdf", 3, doc =>
+        {
+            doc.Outlines.Add("Chapter", doc.Pages[1]);
+            doc.Pages[0].AddDocumentLink(new PdfRectangle(new XRect(10, 10, 50, 20)), 3);
+            doc.SecuritySettings.UserPassword = "u1";
+            doc.SecuritySettings.OwnerPassword = "o1";
+        });
+        toolkit.InputOutline(path, "u1");
+        var outline = new AhOutlineInfo();
+        Assert.True(toolkit.EnumOutline(0, outline));
+        Assert.Equal(("Chapter", 2), (outline.Title, outline.CurrentPage));
+        var link = new AhAnnotInfo();
+        Assert.True(toolkit.EnumAnnot(1, link));
+        Assert.Equal((ANNOT_TYPE.ANNOT_LINK, 3), (link.AnnotType, link.LinkPageNumber));
+
+        toolkit.ChangeInfomation(path, "u1", pdfs.PathOf("out.pdf"), new AhFileInfo { PdfDocInfo = true, Title = "T" });
+        PdfDocument written = Pdfs.Read(pdfs.PathOf("out.pdf"));
+        Assert.Equal(("T", "Chapter"), (written.Info.Title, written.Outlines[0].Title));
+    }
 }

@@ -57,7 +57,7 @@ namespace TortaNixCP
 
         /// <summary>
         /// Opens a file; the user or the owner password opens a protected one. Modify mode needs
-        /// the owner password; with the user password a Modify request gets a copy of the pages.
+        /// the owner password; with the user password a Modify request gets the file as qpdf decrypts it.
         /// </summary>
         public static Opened open(string path, string password, PdfDocumentOpenMode mode)
         {
@@ -99,15 +99,7 @@ namespace TortaNixCP
             if (mode == PdfDocumentOpenMode.Modify && result.doc.IsReadOnly)
             {
                 if (result.encrypted && !result.ownerPassword)
-                {
-                    var copy = new PdfDocument();
-                    foreach (PdfPage page in result.doc.Pages)
-                        copy.AddPage(page);
-                    foreach (var key in result.doc.Info.Elements.Keys)
-                        copy.Info.Elements[key] = result.doc.Info.Elements[key].Clone() as PdfItem;
-                    copy.Version = Math.Max(12, result.doc.Version);
-                    result.doc = copy;
-                }
+                    result.doc = read(qpdf(result.bytes, password, "--decrypt", AH_ERROR_CODE.CANNOT_OPEN_PDF), "", PdfDocumentOpenMode.Modify);
                 else
                     result.doc = read(result.bytes, password, PdfDocumentOpenMode.Modify);
             }
@@ -352,7 +344,7 @@ namespace TortaNixCP
                 throw fail(AH_ERROR_CODE.CANNOT_WRITE_PDF);
             }
             if (s->webOptimize != 0)
-                bytes = linearize(bytes, owner);
+                bytes = qpdf(bytes, owner, "--linearize", AH_ERROR_CODE.CPDF_LINEARIZER_EXCEPTION_ERROR);
             string header = Native.str(s->header);
             try
             {
@@ -442,17 +434,17 @@ namespace TortaNixCP
             return true;
         }
 
-        /// <summary>Linearizes with qpdf --linearize, keeping the encryption.</summary>
-        static byte[] linearize(byte[] bytes, string ownerPassword)
+        /// <summary>Runs qpdf with one operation on the bytes and returns what it wrote.</summary>
+        static byte[] qpdf(byte[] bytes, string password, string operation, AH_ERROR_CODE failure)
         {
             string input = Path.GetTempFileName(), output = Path.GetTempFileName();
             try
             {
                 File.WriteAllBytes(input, bytes);
                 var start = new ProcessStartInfo("qpdf") { RedirectStandardError = true, RedirectStandardOutput = true };
-                if (ownerPassword != null)
-                    start.ArgumentList.Add("--password=" + ownerPassword);
-                start.ArgumentList.Add("--linearize");
+                if (password != null)
+                    start.ArgumentList.Add("--password=" + password);
+                start.ArgumentList.Add(operation);
                 start.ArgumentList.Add(input);
                 start.ArgumentList.Add(output);
                 using var process = Process.Start(start);
@@ -460,12 +452,12 @@ namespace TortaNixCP
                 process.WaitForExit();
                 // qpdf exits with 3 when it wrote the file with warnings.
                 if (process.ExitCode != 0 && process.ExitCode != 3)
-                    throw fail(AH_ERROR_CODE.CPDF_LINEARIZER_EXCEPTION_ERROR);
+                    throw fail(failure);
                 return File.ReadAllBytes(output);
             }
             catch (System.ComponentModel.Win32Exception)
             {
-                throw fail(AH_ERROR_CODE.CPDF_LINEARIZER_EXCEPTION_ERROR);
+                throw fail(failure);
             }
             finally
             {
