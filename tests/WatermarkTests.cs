@@ -86,8 +86,8 @@ public class WatermarkTests : ToolkitTest
 
     static double[] Matrix(string content)
     {
-        Match m = Regex.Match(content, @"([-\d.]+) 0 0 ([-\d.]+) ([-\d.]+) ([-\d.]+) cm /\w+ Do");
-        return Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
+        Match m = Regex.Match(content, @"([-\d.]+) ([-\d.]+) ([-\d.]+) ([-\d.]+) ([-\d.]+) ([-\d.]+) cm /\w+ Do");
+        return Enumerable.Range(1, 6).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
     }
 
     [Fact]
@@ -103,8 +103,18 @@ public class WatermarkTests : ToolkitTest
         {
             var water = new AhWaterMarkInfo { BlockType = block, Scale = 200, MarginLeft = 10, MarginBottom = 20, MarginRight = 30, MarginTop = 40 };
             Marked(water, 1);
-            Assert.Equal(new[] { 2, 2, x, y }, Matrix(Inspect(Pdfs.Read(pdfs.PathOf("out.pdf")).Pages[0]).content));
+            Assert.Equal(new[] { 2, 0, 0, 2, x, y }, Matrix(Inspect(Pdfs.Read(pdfs.PathOf("out.pdf")).Pages[0]).content));
         }
+    }
+
+    [Fact]
+    public void On_a_rotated_page_the_form_is_placed_and_turned_as_the_page_is_shown()
+    {
+        string input = pdfs.Make("rotated.pdf", new[] { (600.0, 800.0) }, doc => doc.Pages[0].Rotate = 90);
+        toolkit.AddPDFWaterMark(input, "", Mark(), "", pdfs.PathOf("out.pdf"),
+            new AhWaterMarkInfo { BlockType = WATERMARK_BLOCK_TYPE.WATERMARK_BLOCK_RIGHT_TOP, MarginRight = 30, MarginTop = 40 }, new AhFileInfo());
+        // Shown 800 wide and 600 high, the 100 x 50 form's corner is at (670, 510): (600 - 510, 670) on the page, a quarter turn.
+        Assert.Equal(new[] { 0.0, 1, -1, 0, 90, 670 }, Matrix(Inspect(Pdfs.Read(pdfs.PathOf("out.pdf")).Pages[0]).content));
     }
 
     [Fact]

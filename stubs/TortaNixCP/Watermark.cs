@@ -46,8 +46,18 @@ namespace TortaNixCP
             {
                 PdfPage page = doc.Pages[number - 1];
                 PdfRectangle box = page.MediaBox;
-                double left = box.X1 + w->margin[0], bottom = box.Y1 + w->margin[1];
-                double right = box.X2 - w->margin[2], top = box.Y2 - w->margin[3];
+                int rotate = (page.Rotate % 360 + 360) % 360;
+                // Places are worked out on the page as it is shown; (a b c d e f) takes them to the page's own space.
+                var (a, b, c, d, e, f) = rotate switch
+                {
+                    90 => (0, 1, -1, 0, box.X2, box.Y1),
+                    180 => (-1, 0, 0, -1, box.X2, box.Y2),
+                    270 => (0, -1, 1, 0, box.X1, box.Y2),
+                    _ => (1, 0, 0, 1, box.X1, box.Y1),
+                };
+                bool upright = rotate % 180 == 0;
+                double left = w->margin[0], bottom = w->margin[1];
+                double right = (upright ? box.Width : box.Height) - w->margin[2], top = (upright ? box.Height : box.Width) - w->margin[3];
                 var places = new List<(double x, double y)>();
                 if (w->tiling != 0)
                 {
@@ -66,8 +76,8 @@ namespace TortaNixCP
                 subDictionary(doc, resources, "/ExtGState").Elements[stateName] = state.Reference;
                 var content = new StringBuilder();
                 foreach (var (x, y) in places)
-                    content.Append(string.Format(CultureInfo.InvariantCulture, "q {0} gs {1:0.####} 0 0 {2:0.####} {3:0.####} {4:0.####} cm {5} Do Q\n",
-                        stateName, scale, scale, x, y, formName));
+                    content.Append(string.Format(CultureInfo.InvariantCulture, "q {0} gs {1:0.####} {2:0.####} {3:0.####} {4:0.####} {5:0.####} {6:0.####} cm {7} Do Q\n",
+                        stateName, scale * a, scale * b, scale * c, scale * d, a * x + c * y + e, b * x + d * y + f, formName));
                 if (w->orderType == 1)
                     page.Contents.PrependContent().CreateStream(Encoding.ASCII.GetBytes(content.ToString()));
                 else
