@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+using System.Xml.Linq;
 using ElnoRo;
 using PdfSharp.Pdf;
 
@@ -168,5 +170,57 @@ public class ChangeInfoTests : ToolkitTest
         };
         foreach (var (call, code) in cases)
             Assert.Equal(code, Assert.Throws<AhToolException>(call).ErrorCode);
+    }
+
+    [DllImport("libc.so.6")] static extern IntPtr fopen(string path, string mode);
+    [DllImport("libc.so.6")] static extern int fclose(IntPtr file);
+    [DllImport("libc.so.6")] static extern int malloc_info(int options, IntPtr file);
+
+    /// <summary>Bytes of the C heap in use, over all of glibc's arenas (malloc_info).</summary>
+    static long NativeBytesInUse()
+    {
+        string path = Path.GetTempFileName();
+        IntPtr file = fopen(path, "w");
+        malloc_info(0, file);
+        fclose(file);
+        XElement malloc = XElement.Load(path);
+        File.Delete(path);
+        long size(string element, string type) => malloc.Elements(element).Where(e => (string)e.Attribute("type") == type).Sum(e => (long)e.Attribute("size"));
+        return size("system", "current") - size("total", "fast") - size("total", "rest");
+    }
+
+    [Fact]
+    public void Settings_records_free_their_native_memory_when_disposed_or_collected()
+    {
+        string text = new string('x', 100);
+        void make(bool dispose)
+        {
+            var file = new LanteTro.AhFileInfo();
+            file.setStringData(LanteTro.STRING_TYPE.TITLE, text);
+            var date = new LanteTro.AhDateInfo();
+            var outline = new LanteTro.AhOutlineInfo();
+            outline.setTitle(text);
+            var strings = new LanteTro.AhStringObject();
+            strings.push(text);
+            var annot = new LanteTro.AhAnnotInfo();
+            annot.setCommContents(text);
+            if (dispose)
+            {
+                file.Dispose(); date.Dispose(); outline.Dispose(); strings.Dispose(); annot.Dispose();
+            }
+        }
+        foreach (bool dispose in new[] { true, false })
+        {
+            make(dispose);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            long before = NativeBytesInUse();
+            for (int i = 0; i < 100000; i++)
+                make(dispose);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            long grew = NativeBytesInUse() - before;
+            Assert.True(grew < 4_000_000, $"dispose: {dispose}, grew {grew} bytes");
+        }
     }
 }

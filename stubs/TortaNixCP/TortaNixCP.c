@@ -1,10 +1,10 @@
 /*
  * STAND-IN for the native PDF engine TortaNixCP, which cannot be had.
  * This file holds only the engine's native records (annotation, date, file information, outline,
- * string list, exception, watermark settings): each AhXxx_new and the accessors that LanteTro
- * imports. Strings cross as UTF-16. The PDF work itself is done by the C# half of the stand-in
- * (TortaNixCP.AhToolkit in this folder), which reads these records through C# structs that
- * mirror the layouts below field for field.
+ * string list, exception, watermark settings): each AhXxx_new and AhXxx_delete, and the accessors
+ * that LanteTro imports. Strings cross as UTF-16. The PDF work itself is done by the C# half of
+ * the stand-in (TortaNixCP.AhToolkit in this folder), which reads these records through C# structs
+ * that mirror the layouts below field for field.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -37,6 +37,7 @@ static void setLatin1(wch **slot, const unsigned char *b, int n)
 typedef struct { int year, month, day, hour, min, sec, offset; wch str[32]; } AhDateInfo;
 
 API AhDateInfo *AhDateInfo_new(void) { return calloc(1, sizeof(AhDateInfo)); }
+API void AhDateInfo_delete(AhDateInfo *d) { free(d); }
 API void AhDateInfo_setYear(AhDateInfo *d, int v) { d->year = v; }
 API int AhDateInfo_getYear(AhDateInfo *d) { return d->year; }
 API void AhDateInfo_setMonth(AhDateInfo *d, int v) { d->month = v; }
@@ -77,6 +78,13 @@ typedef struct {
 static const wch IMODE_MARKER[] = u"%TortaNixCP-IMODE-REDISTRIBUTION-PROHIBITED\n";
 
 API AhFileInfo *AhFileInfo_new(void) { return calloc(1, sizeof(AhFileInfo)); }
+API void AhFileInfo_delete(AhFileInfo *p)
+{
+    if (!p) return;
+    for (int i = 0; i < 7; i++) free(p->strings[i]);
+    free(p->uri); free(p->header); free(p->userPassword); free(p->ownerPassword);
+    free(p);
+}
 #define FI_INT(get, set, f) \
     API int AhFileInfo_##get(AhFileInfo *p) { return p->f; } \
     API void AhFileInfo_##set(AhFileInfo *p, int v) { p->f = v; }
@@ -133,6 +141,16 @@ typedef struct {
 } AhAnnotInfo;
 
 API AhAnnotInfo *AhAnnotInfo_new(void) { return calloc(1, sizeof(AhAnnotInfo)); }
+API void AhAnnotInfo_delete(AhAnnotInfo *p)
+{
+    if (!p) return;
+    wch **strings[] = { &p->contents, &p->markUpText, &p->markUpSubj, &p->textIcon, &p->stampIcon, &p->attachIcon,
+                        &p->winAppPath, &p->winAppDir, &p->winAppParam, &p->webURI };
+    for (int i = 0; i < 10; i++) free(*strings[i]);
+    for (int i = 0; i < 4; i++) { free(p->attachName[i]); free(p->linkedName[i]); free(p->launchName[i]); }
+    free(p->fileData);
+    free(p);
+}
 #define AN_INT(name, f) \
     API int AhAnnotInfo_get##name(AhAnnotInfo *p) { return p->f; } \
     API void AhAnnotInfo_set##name(AhAnnotInfo *p, int v) { p->f = v; }
@@ -230,6 +248,7 @@ typedef struct {
 } AhOutlineInfo;
 
 API AhOutlineInfo *AhOutlineInfo_new(void) { return calloc(1, sizeof(AhOutlineInfo)); }
+API void AhOutlineInfo_delete(AhOutlineInfo *p) { if (p) free(p->title); free(p); }
 API int AhOutlineInfo_getViewStyle(AhOutlineInfo *p) { return p->viewStyle; }
 API void AhOutlineInfo_setViewStyle(AhOutlineInfo *p, int v) { p->viewStyle = v; }
 API void AhOutlineInfo_setViewParam(AhOutlineInfo *p, float a, float b, float c, float d) { p->viewParam[0] = a; p->viewParam[1] = b; p->viewParam[2] = c; p->viewParam[3] = d; }
@@ -261,6 +280,13 @@ API void AhStringObject_clear(AhStringObject *p)
     for (int i = 0; i < p->count; i++) free(p->items[i]);
     p->count = 0;
 }
+API void AhStringObject_delete(AhStringObject *p)
+{
+    if (!p) return;
+    AhStringObject_clear(p);
+    free(p->items);
+    free(p);
+}
 API void AhStringObject_push(AhStringObject *p, const wch *s)
 {
     if (p->count == p->cap) {
@@ -285,6 +311,7 @@ API AhWaterMarkInfo *AhWaterMarkInfo_new(void)
     if (p) { p->scale = 100; p->view = 1; p->print = 1; }
     return p;
 }
+API void AhWaterMarkInfo_delete(AhWaterMarkInfo *p) { if (p) free(p->outputPageNo); free(p); }
 API void AhWaterMarkInfo_setBlockType(AhWaterMarkInfo *p, int v) { p->blockType = v; }
 API void AhWaterMarkInfo_setOrderType(AhWaterMarkInfo *p, int v) { p->orderType = v; }
 API void AhWaterMarkInfo_setOutputPageType(AhWaterMarkInfo *p, int v) { p->outputPageType = v; }
@@ -333,4 +360,5 @@ API AhToolException *AhToolException_new(int code)
     return p;
 }
 API int AhToolException_getErrorCode(AhToolException *p) { return p->code; }
+API void AhToolException_delete(AhToolException *p) { if (p) free(p->message); free(p); }
 API const wch *AhToolException_getErrorMessage(AhToolException *p) { return p->message; }

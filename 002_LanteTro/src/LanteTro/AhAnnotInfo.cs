@@ -41,9 +41,17 @@ namespace LanteTro
             return m_AhAnnotInfo;
         }
 
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            // The native record is freed once, by Dispose or, failing that, by the finalizer.
+            if (!disposed)
+                AhAnnotInfo_delete(m_AhAnnotInfo);
             disposed = true;
+        }
+
+        ~AhAnnotInfo()
+        {
+            Dispose(false);
         }
 
         public virtual void Dispose()
@@ -479,6 +487,10 @@ namespace LanteTro
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhAnnotInfo* AhAnnotInfo_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhAnnotInfo_delete(TortaNixCP.AhAnnotInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]

@@ -34,9 +34,17 @@ namespace LanteTro
             disposed = false;
         }
 
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            // The native record is freed once, by Dispose or, failing that, by the finalizer.
+            if (!disposed)
+                AhDateInfo_delete(m_AhDateInfo);
             disposed = true;
+        }
+
+        ~AhDateInfo()
+        {
+            Dispose(false);
         }
 
         public virtual void Dispose()
@@ -144,6 +152,10 @@ namespace LanteTro
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhDateInfo* AhDateInfo_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhDateInfo_delete(TortaNixCP.AhDateInfo* value);
 
         /// <summary>
         /// SuppressUnmanagedCodeSecurity skips the runtime security stack walk on each of these

@@ -41,9 +41,17 @@ namespace LanteTro
             return m_AhFileInfo;
         }
 
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            // The native record is freed once, by Dispose or, failing that, by the finalizer.
+            if (!disposed)
+                AhFileInfo_delete(m_AhFileInfo);
             disposed = true;
+        }
+
+        ~AhFileInfo()
+        {
+            Dispose(false);
         }
 
         public virtual void Dispose()
@@ -379,6 +387,10 @@ namespace LanteTro
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhFileInfo* AhFileInfo_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhFileInfo_delete(TortaNixCP.AhFileInfo* value);
 
         //methods for corresponding members are defined here
         [SuppressUnmanagedCodeSecurity]

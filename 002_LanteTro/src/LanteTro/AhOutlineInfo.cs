@@ -42,9 +42,17 @@ namespace LanteTro
             return m_AhOutlineInfo;
         }
 
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            // The native record is freed once, by Dispose or, failing that, by the finalizer.
+            if (!disposed)
+                AhOutlineInfo_delete(m_AhOutlineInfo);
             disposed = true;
+        }
+
+        ~AhOutlineInfo()
+        {
+            Dispose(false);
         }
 
         public virtual void Dispose()
@@ -192,6 +200,10 @@ namespace LanteTro
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhOutlineInfo* AhOutlineInfo_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhOutlineInfo_delete(TortaNixCP.AhOutlineInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]

@@ -44,9 +44,17 @@ namespace LanteTro
             return m_AhStringObject;
         }
 
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            // The native record is freed once, by Dispose or, failing that, by the finalizer.
+            if (!disposed)
+                AhStringObject_delete(m_AhStringObject);
             disposed = true;
+        }
+
+        ~AhStringObject()
+        {
+            Dispose(false);
         }
 
         public virtual void Dispose()
@@ -83,6 +91,10 @@ namespace LanteTro
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhStringObject* AhStringObject_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhStringObject_delete(TortaNixCP.AhStringObject* value);
 
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]

@@ -19,9 +19,17 @@ namespace LanteTro
 
         protected bool disposed;
 
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            // The native record is freed once, by Dispose or, failing that, by the finalizer.
+            if (!disposed)
+                AhToolException_delete(m_AhToolException);
             disposed = true;
+        }
+
+        ~AhToolException()
+        {
+            Dispose(false);
         }
 
         public void Dispose()
@@ -60,6 +68,10 @@ namespace LanteTro
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhToolException* AhToolException_new(int code);
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhToolException_delete(TortaNixCP.AhToolException* value);
 
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]

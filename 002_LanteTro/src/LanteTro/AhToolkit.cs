@@ -8,7 +8,8 @@ namespace LanteTro
     /// The second half of the toolkit: document information, merge, change of information,
     /// outline input and output, paper size, encrypt dictionary entries and watermarks. A Stream
     /// input goes to the engine through a work stream, a Stream output is written to a temporary
-    /// file and copied into the stream; both temporary files are deleted afterwards.
+    /// file and copied into the stream; both temporary files are deleted afterwards. A record is
+    /// freed when its owner is collected, so each owner is kept alive until the engine is done.
     /// </summary>
     public partial class AhToolkit
     {
@@ -23,6 +24,7 @@ namespace LanteTro
         public unsafe void getFileInfo(string inputPdf, string inputPassword, AhFileInfo fileInfo)
         {
             m_AhToolkit->getFileInfo(inputPdf, inputPassword, fileInfo.getFileInfo());
+            GC.KeepAlive(fileInfo);
         }
 
         public unsafe void getFileInfo(string inputPdf, byte[] inputPassword, int length, AhFileInfo fileInfo)
@@ -67,6 +69,7 @@ namespace LanteTro
         public unsafe void mergeFile(string outputPdf, AhFileInfo setInfo)
         {
             m_AhToolkit->mergeFile(outputPdf, setInfo.getFileInfo());
+            GC.KeepAlive(setInfo);
         }
 
         public void mergeFile(Stream outputStream, AhFileInfo setInfo)
@@ -77,6 +80,7 @@ namespace LanteTro
         public unsafe void changeInformation(string inputPdf, string inputPassword, string outputPdf, AhFileInfo setInfo)
         {
             m_AhToolkit->changeInformation(inputPdf, inputPassword, outputPdf, setInfo.getFileInfo());
+            GC.KeepAlive(setInfo);
         }
 
         public void changeInformation(string inputPdf, byte[] inputPassword, int length, string outputPdf, AhFileInfo setInfo)
@@ -111,6 +115,7 @@ namespace LanteTro
         public unsafe void outputOutline(string outputPdf, AhFileInfo setInfo)
         {
             m_AhToolkit->outputOutline(outputPdf, setInfo.getFileInfo());
+            GC.KeepAlive(setInfo);
         }
 
         public void outputOutline(Stream outputStream, AhFileInfo setInfo)
@@ -138,7 +143,9 @@ namespace LanteTro
         /// </summary>
         public unsafe bool addEncryptDictionaryData(string name, AhStringObject strings)
         {
-            return m_AhToolkit->addEncryptDictionaryData(name, strings.getStringObject());
+            bool result = m_AhToolkit->addEncryptDictionaryData(name, strings.getStringObject());
+            GC.KeepAlive(strings);
+            return result;
         }
 
         public unsafe void addPDFWaterMark(string inputPdf, string inputPassword, string waterPdf, string waterPassword,
@@ -146,6 +153,8 @@ namespace LanteTro
         {
             m_AhToolkit->addPDFWaterMark(inputPdf, inputPassword, waterPdf, waterPassword, outputPdf,
                 waterInfo.getWaterMarkInfo(), setInfo.getFileInfo());
+            GC.KeepAlive(waterInfo);
+            GC.KeepAlive(setInfo);
         }
 
         public void addPDFWaterMark(string inputPdf, byte[] inputPassword, int inputLength, string waterPdf, byte[] waterPassword,

@@ -42,9 +42,17 @@ namespace LanteTro
             return m_AhWaterMarkInfo;
         }
 
-        private void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            // The native record is freed once, by Dispose or, failing that, by the finalizer.
+            if (!disposed)
+                AhWaterMarkInfo_delete(m_AhWaterMarkInfo);
             disposed = true;
+        }
+
+        ~AhWaterMarkInfo()
+        {
+            Dispose(false);
         }
 
         public virtual void Dispose()
@@ -141,6 +149,10 @@ namespace LanteTro
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]
         private unsafe extern static TortaNixCP.AhWaterMarkInfo* AhWaterMarkInfo_new();
+
+        [SuppressUnmanagedCodeSecurity]
+        [DllImport("TortaNixCP")]
+        private unsafe extern static void AhWaterMarkInfo_delete(TortaNixCP.AhWaterMarkInfo* value);
 
         [SuppressUnmanagedCodeSecurity]
         [DllImport("TortaNixCP")]

@@ -480,7 +480,10 @@ namespace LanteTro
         
 	if( ah_WorkStream.setStreamToAH_WorkStream( workStream, inputStream ) == isOk )
 	  {
-	    // The block is kept in m_inputWorkStream so that Dispose can free it with the toolkit.
+	    // The block is kept in m_inputWorkStream so that Dispose can free it with the toolkit; the
+	    // block of an earlier stream input is freed here, with its temporary file.
+	    ah_WorkStream.release((ah_WorkStream*)m_inputWorkStream);
+	    Marshal.FreeHGlobal((IntPtr)m_inputWorkStream);
 	    m_inputWorkStream = (void*)workStream;
 	    // The start of the filled block is read as a zero-terminated ANSI string, and that string
 	    // stands in for a file name for the string overload below.
@@ -491,7 +494,8 @@ namespace LanteTro
 	else
 	  {
 	    // The stream could not be attached to the work stream, so this is reported as a read
-	    // failure and no outline document is opened.
+	    // failure and no outline document is opened. The block is not kept.
+	    Marshal.FreeHGlobal((IntPtr)workStream);
 	    throw new AhToolException(AH_ERROR_CODE.CANNOT_READ_PDF);
 	  }
       }
@@ -511,6 +515,8 @@ namespace LanteTro
     }
 	if( ah_WorkStream.setStreamToAH_WorkStream( workStream, inputStream ) == isOk )
 	  {
+	    ah_WorkStream.release((ah_WorkStream*)m_inputWorkStream);
+	    Marshal.FreeHGlobal((IntPtr)m_inputWorkStream);
 	    m_inputWorkStream = (void*)workStream;
 	    sbyte* workStreamAdress = (sbyte*)workStream;
 	    // As in the other overload, the first bytes of the block are read up to the first zero
@@ -520,6 +526,7 @@ namespace LanteTro
 	  }
 	else
 	  {
+	    Marshal.FreeHGlobal((IntPtr)workStream);
 	    throw new AhToolException(AH_ERROR_CODE.CANNOT_READ_PDF);
 	  }
       }
@@ -558,7 +565,11 @@ namespace LanteTro
 		    // This passes the native block behind outlineInfo, so the call reads or writes that
 		    // object's own data.
 		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
-		    return m_AhToolkit->enumOutline(parentIndex, ohOutlineInfo);
+		    // The block is freed when outlineInfo is collected, so outlineInfo is kept alive until
+		    // the engine is done with it; so with every record below.
+		    bool result = m_AhToolkit->enumOutline(parentIndex, ohOutlineInfo);
+		    GC.KeepAlive(outlineInfo);
+		    return result;
       }
 
       /// <summary>
@@ -570,7 +581,9 @@ namespace LanteTro
 		    TortaNixCP.AhOutlineInfo *ohOutlineInfo = outlineInfo.getOutlineInfo();
 		    // There is no index here. The position carries over from the preceding enumOutline in
 		    // the native toolkit, so call enumOutline first.
-		    return m_AhToolkit->nextOutline(ohOutlineInfo);
+		    bool result = m_AhToolkit->nextOutline(ohOutlineInfo);
+		    GC.KeepAlive(outlineInfo);
+		    return result;
       }
 
       /// <summary>
@@ -580,7 +593,9 @@ namespace LanteTro
     public unsafe bool modifyOutline(AhOutlineInfo outlineInfo)
       {
 		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
-		    return m_AhToolkit->modifyOutline(ohOutlineInfo);
+		    bool result = m_AhToolkit->modifyOutline(ohOutlineInfo);
+		    GC.KeepAlive(outlineInfo);
+		    return result;
       }
 
       /// <summary>
@@ -599,7 +614,9 @@ namespace LanteTro
     public unsafe bool addOutline(AhOutlineInfo outlineInfo)
       {
 		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
-		    return m_AhToolkit->addOutline(ohOutlineInfo);
+		    bool result = m_AhToolkit->addOutline(ohOutlineInfo);
+		    GC.KeepAlive(outlineInfo);
+		    return result;
       }
 
       /// <summary>
@@ -609,7 +626,9 @@ namespace LanteTro
     public unsafe bool insertOutline(int outlineIndex, AhOutlineInfo outlineInfo)
       {
 		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
-		    return m_AhToolkit->insertOutline(outlineIndex, ohOutlineInfo);
+		    bool result = m_AhToolkit->insertOutline(outlineIndex, ohOutlineInfo);
+		    GC.KeepAlive(outlineInfo);
+		    return result;
       }
 
       /// <summary>
@@ -619,7 +638,9 @@ namespace LanteTro
     public unsafe bool appendOutline(int outlineIndex, AhOutlineInfo outlineInfo)
       {
 		    TortaNixCP.AhOutlineInfo* ohOutlineInfo = outlineInfo.getOutlineInfo();
-		    return m_AhToolkit->appendOutline(outlineIndex, ohOutlineInfo);
+		    bool result = m_AhToolkit->appendOutline(outlineIndex, ohOutlineInfo);
+		    GC.KeepAlive(outlineInfo);
+		    return result;
       }
       
 
@@ -632,7 +653,9 @@ namespace LanteTro
 		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
 		    // This starts an annotation walk for one page. nextAnnot continues it on the same
 		    // AhAnnotInfo.
-		    return m_AhToolkit->enumAnnot(page,config);
+		    bool result = m_AhToolkit->enumAnnot(page,config);
+		    GC.KeepAlive(annotInfo);
+		    return result;
       }
 
       /// <summary>
@@ -642,7 +665,9 @@ namespace LanteTro
     public unsafe bool nextAnnot(AhAnnotInfo annotInfo)
       {
 		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
-		    return m_AhToolkit->nextAnnot(config);
+		    bool result = m_AhToolkit->nextAnnot(config);
+		    GC.KeepAlive(annotInfo);
+		    return result;
       }
 
       /// <summary>
@@ -652,7 +677,9 @@ namespace LanteTro
     public unsafe bool modifyAnnot(int page, AhAnnotInfo annotInfo)
       {
 		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
-		    return m_AhToolkit->modifyAnnot(page, config);
+		    bool result = m_AhToolkit->modifyAnnot(page, config);
+		    GC.KeepAlive(annotInfo);
+		    return result;
       }
 
       /// <summary>
@@ -662,7 +689,9 @@ namespace LanteTro
     public unsafe bool deleteAnnot(int page, AhAnnotInfo annotInfo)
       {
 		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
-		    return m_AhToolkit->deleteAnnot(page, config);
+		    bool result = m_AhToolkit->deleteAnnot(page, config);
+		    GC.KeepAlive(annotInfo);
+		    return result;
       }
 
       /// <summary>
@@ -681,7 +710,9 @@ namespace LanteTro
     public unsafe bool createAnnot(int page, AhAnnotInfo annotInfo)
       {
 		    TortaNixCP.AhAnnotInfo* ohAnnotInfo = annotInfo.getAnnotInfo();
-		    return m_AhToolkit->createAnnot(page, ohAnnotInfo);
+		    bool result = m_AhToolkit->createAnnot(page, ohAnnotInfo);
+		    GC.KeepAlive(annotInfo);
+		    return result;
       }
     }
 }
