@@ -1135,8 +1135,7 @@ namespace ElnoRo
         /// </summary>
         public AhToolException(AhToolException e)
         {
-            LanteTro.AhToolException obj = e.mcException;
-            this.mcException = new LanteTro.AhToolException(obj.getErrorCode());
+            this.mcException = new LanteTro.AhToolException(e.mcException.getErrorCode());
         }
 
         public AH_ERROR_CODE ErrorCode

@@ -30,8 +30,7 @@ namespace ElnoRo {
                     return mcToolkit.getOutlineMaxpage();
                 }
                 catch (LanteTro.AhToolException ex) {
-                    AhToolException newException = new AhToolException(ex.getErrorCode());
-                    throw newException;
+                    throw new AhToolException(ex.getErrorCode());
                 }
             }
         }
@@ -46,8 +45,7 @@ namespace ElnoRo {
                 mcToolkit.getFileInfo(inputPdf, inputPass, getInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -56,8 +54,7 @@ namespace ElnoRo {
                 mcToolkit.getFileInfo(inputStrem, inputPass, getInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -70,8 +67,7 @@ namespace ElnoRo {
                 mcToolkit.getFileInfo(inputPdf, inputPass, length, getInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -80,8 +76,7 @@ namespace ElnoRo {
                 mcToolkit.getFileInfo(inputStrem, inputPass, length, getInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -94,8 +89,7 @@ namespace ElnoRo {
                 mcToolkit.appendMergeFile(inputPdf, inputPass, param);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -104,8 +98,7 @@ namespace ElnoRo {
                 mcToolkit.appendMergeFile(inputStream, inputPass, param);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -114,8 +107,7 @@ namespace ElnoRo {
                 mcToolkit.appendMergeFile(inputPdf, inputPass, length, param);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -124,8 +116,7 @@ namespace ElnoRo {
                 mcToolkit.appendMergeFile(inputStream, inputPass, length, param);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -138,8 +129,7 @@ namespace ElnoRo {
                 mcToolkit.clearMergeFile();
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -151,8 +141,7 @@ namespace ElnoRo {
                 mcToolkit.mergeFile(outputPdf, setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -161,8 +150,7 @@ namespace ElnoRo {
                 mcToolkit.mergeFile(outputStream, setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -174,8 +162,7 @@ namespace ElnoRo {
                 mcToolkit.changeInformation(inputPdf, inputPass, outputPdf, setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -184,8 +171,7 @@ namespace ElnoRo {
                 mcToolkit.changeInformation(inputStream, inputPass, outputStream, setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -194,8 +180,7 @@ namespace ElnoRo {
                 mcToolkit.changeInformation(inputPdf, inputPass, length, outputPdf, setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -204,8 +189,7 @@ namespace ElnoRo {
                 mcToolkit.changeInformation(inputStream, inputPass, length, outputStream, setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -218,8 +202,7 @@ namespace ElnoRo {
                 mcToolkit.inputOutline(inputPdf, inputPass);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -228,8 +211,7 @@ namespace ElnoRo {
                 mcToolkit.inputOutline(inputStream, inputPass);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -238,8 +220,7 @@ namespace ElnoRo {
                 mcToolkit.inputOutline(inputPdf, inputPass, length);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -248,8 +229,7 @@ namespace ElnoRo {
                 mcToolkit.inputOutline(inputStream, inputPass, length);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -261,8 +241,7 @@ namespace ElnoRo {
                 mcToolkit.outputOutline(outputPdf, setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -271,8 +250,7 @@ namespace ElnoRo {
                 mcToolkit.outputOutline(outputStream, setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -285,8 +263,7 @@ namespace ElnoRo {
                 mcToolkit.closeOutline();
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -299,8 +276,7 @@ namespace ElnoRo {
                 return mcToolkit.getOutlinePaperSizeWidth(page);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -309,8 +285,7 @@ namespace ElnoRo {
                 return mcToolkit.getOutlinePaperSizeHight(page);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -319,8 +294,7 @@ namespace ElnoRo {
                 return mcToolkit.getOutlineRotate(page);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -333,8 +307,7 @@ namespace ElnoRo {
                 return mcToolkit.enumOutline(index, getInfo.getAhOutlineInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -343,8 +316,7 @@ namespace ElnoRo {
                 return mcToolkit.nextOutline(getInfo.getAhOutlineInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -353,8 +325,7 @@ namespace ElnoRo {
                 return mcToolkit.deleteOutline(index);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -363,8 +334,7 @@ namespace ElnoRo {
                 return mcToolkit.addOutline(setInfo.getAhOutlineInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -373,8 +343,7 @@ namespace ElnoRo {
                 return mcToolkit.modifyOutline(setInfo.getAhOutlineInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -383,8 +352,7 @@ namespace ElnoRo {
                 return mcToolkit.insertOutline(index, setInfo.getAhOutlineInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -393,8 +361,7 @@ namespace ElnoRo {
                 return mcToolkit.appendOutline(index, setInfo.getAhOutlineInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -407,8 +374,7 @@ namespace ElnoRo {
                 return mcToolkit.enumAnnot(page, getInfo.getAhAnnotInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -417,8 +383,7 @@ namespace ElnoRo {
                 return mcToolkit.nextAnnot(getInfo.getAhAnnotInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -427,8 +392,7 @@ namespace ElnoRo {
                 return mcToolkit.createAnnot(page, setInfo.getAhAnnotInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -437,8 +401,7 @@ namespace ElnoRo {
                 return mcToolkit.modifyAnnot(page, setInfo.getAhAnnotInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -447,8 +410,7 @@ namespace ElnoRo {
                 return mcToolkit.deleteAnnot(page, delInfo.getAhAnnotInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -457,8 +419,7 @@ namespace ElnoRo {
                 return mcToolkit.deleteAllAnnots(page);
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -471,8 +432,7 @@ namespace ElnoRo {
                 return mcToolkit.addEncryptDictionaryData(nameobj, strobj.getAhStringObject());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -481,8 +441,7 @@ namespace ElnoRo {
                 mcToolkit.addPDFWaterMark(inputPdf, inputPass, waterPdf, waterPass, outputPdf, waterInfo.getAhWaterMarkInfo(), setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -491,8 +450,7 @@ namespace ElnoRo {
                 mcToolkit.addPDFWaterMark(inputStream, inputPass, waterStream, waterPass, outputStream, waterInfo.getAhWaterMarkInfo(), setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -501,8 +459,7 @@ namespace ElnoRo {
                 mcToolkit.addPDFWaterMark(inputPdf, inputPass, inputPassLength, waterPdf, waterPass, waterPassLength, outputPdf, waterInfo.getAhWaterMarkInfo(), setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
 
@@ -511,8 +468,7 @@ namespace ElnoRo {
                 mcToolkit.addPDFWaterMark(inputStream, inputPass, inputPassLength, waterStream, waterPass, waterPassLength, outputStream, waterInfo.getAhWaterMarkInfo(), setInfo.getAhFileInfo());
             }
             catch (LanteTro.AhToolException ex) {
-                AhToolException newException = new AhToolException(ex.getErrorCode());
-                throw newException;
+                throw new AhToolException(ex.getErrorCode());
             }
         }
     }
