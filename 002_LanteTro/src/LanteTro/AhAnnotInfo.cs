@@ -23,12 +23,8 @@ namespace LanteTro
         //constructor
         public unsafe AhAnnotInfo()
         {
-            TortaNixCP.AhAnnotInfo* ai = AhAnnotInfo_new();
             // A null result is kept as is; no accessor below checks for it.
-            if (ai != null)
-                m_AhAnnotInfo = ai;
-            else
-                m_AhAnnotInfo = null;
+            m_AhAnnotInfo = AhAnnotInfo_new();
 
             disposed = false;
         }

@@ -23,13 +23,9 @@ namespace LanteTro
         //constructor
         public unsafe AhDateInfo()
         {
-            TortaNixCP.AhDateInfo* ai = AhDateInfo_new();
             // A null result leaves the handle null, and no getter or setter here checks for it;
             // each one passes the handle on unchanged.
-            if (ai != null)
-                m_AhDateInfo = ai;
-            else
-                m_AhDateInfo = null;
+            m_AhDateInfo = AhDateInfo_new();
 
             disposed = false;
         }

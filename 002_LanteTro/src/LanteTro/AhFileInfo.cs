@@ -23,12 +23,8 @@ namespace LanteTro
         //constructor
         public unsafe AhFileInfo()
         {
-            TortaNixCP.AhFileInfo* ai = AhFileInfo_new();
             // A null result is kept as is; later calls pass the null handle on without a check.
-            if (ai != null)
-                m_AhFileInfo = ai;
-            else
-                m_AhFileInfo = null;
+            m_AhFileInfo = AhFileInfo_new();
 
             disposed = false;
         }

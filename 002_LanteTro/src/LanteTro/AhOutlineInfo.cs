@@ -24,12 +24,8 @@ namespace LanteTro
         //constructor
         public unsafe AhOutlineInfo()
         {
-            TortaNixCP.AhOutlineInfo* ai = AhOutlineInfo_new();
             // A null result is stored as is; later calls pass it to native code without a check.
-            if (ai != null)
-                m_AhOutlineInfo = ai;
-            else
-                m_AhOutlineInfo = null;
+            m_AhOutlineInfo = AhOutlineInfo_new();
 
             disposed = false;
         }

@@ -22,16 +22,8 @@ namespace LanteTro
         //constructor for class-AhStringObject
         public unsafe AhStringObject()
         {
-            TortaNixCP.AhStringObject* ai = AhStringObject_new();
             // A null result is kept as is; clear and size pass it on without a check.
-            if (ai != null)
-            {
-                m_AhStringObject = ai;
-            }
-            else
-            {
-                m_AhStringObject = null;
-            }
+            m_AhStringObject = AhStringObject_new();
 
             disposed = false;
         }

@@ -24,12 +24,8 @@ namespace LanteTro
         //constructor
         public unsafe AhWaterMarkInfo()
         {
-            TortaNixCP.AhWaterMarkInfo* ai = AhWaterMarkInfo_new();
             // A null result is stored as is; the setters pass it on without a check.
-            if (ai != null)
-                m_AhWaterMarkInfo = ai;
-            else
-                m_AhWaterMarkInfo = null;
+            m_AhWaterMarkInfo = AhWaterMarkInfo_new();
 
             disposed = false;
         }
