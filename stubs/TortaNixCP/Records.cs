@@ -104,9 +104,9 @@ namespace TortaNixCP
             slot = null;
             if (value == null)
                 return;
-            slot = (char*)NativeMemory.Alloc((nuint)(value.Length + 1), 2);
+            slot = (char*)NativeMemory.Alloc((nuint)(value.Length + 1), sizeof(char));
             fixed (char* v = value)
-                Buffer.MemoryCopy(v, slot, value.Length * 2, value.Length * 2);
+                Buffer.MemoryCopy(v, slot, value.Length * sizeof(char), value.Length * sizeof(char));
             slot[value.Length] = '\0';
         }
     }

@@ -126,13 +126,13 @@ namespace LanteTro
         }
         /// <summary>
         /// Reads cnt floats from the native side into pattern. pattern must hold at least cnt
-        /// items, or the copy throws IndexOutOfRangeException. 4 is the byte size of a float; for
-        /// example, cnt 3 allocates 12 bytes.
+        /// items, or the copy throws IndexOutOfRangeException. For example, cnt 3 allocates 12
+        /// bytes.
         /// </summary>
         public unsafe void getCommBorderPattern(float[] pattern, int cnt)
         {
             int i = 0;
-            float* p = (float*)Marshal.AllocHGlobal(4 * cnt);
+            float* p = (float*)Marshal.AllocHGlobal(sizeof(float) * cnt);
             // The native call fills the unmanaged buffer first; the copy into the managed array
             // has to come after it.
             AhAnnotInfo_getCommBorderPattern(m_AhAnnotInfo, p, cnt);
@@ -152,7 +152,7 @@ namespace LanteTro
         public unsafe void setCommBorderPattern(float[] pattern, int cnt)
         {
             int i = 0;
-            float* p = (float*)Marshal.AllocHGlobal(4 * cnt);
+            float* p = (float*)Marshal.AllocHGlobal(sizeof(float) * cnt);
             for (; i < cnt; ++i)
             {
                  p[i] = pattern[i];

@@ -451,7 +451,7 @@ namespace LanteTro
 			{
 				this.Dispose(true);
 				// Dispose has already released everything, so finalization is not needed.
-				GC.SuppressFinalize((object)this);
+				GC.SuppressFinalize(this);
 			}
 
       /// <summary>
@@ -467,28 +467,25 @@ namespace LanteTro
       /// </summary>
       public unsafe void inputOutline(System.IO.Stream inputStream, byte[] inputPassword, int length)
       {
-	// This is the value setStreamToAH_WorkStream returns on success.
-	bool isOk = true;
 	ah_WorkStream *workStream;
 
         unsafe{
     // The 512-byte block is not zeroed by AllocHGlobal, so the next line writes a default
     // ah_WorkStream into it before setStreamToAH_WorkStream fills it.
-    workStream = (ah_WorkStream*)Marshal.AllocHGlobal(512);
+    workStream = (ah_WorkStream*)Marshal.AllocHGlobal(sizeof(ah_WorkStream));
     *workStream = new ah_WorkStream();
         }
         
-	if( ah_WorkStream.setStreamToAH_WorkStream( workStream, inputStream ) == isOk )
+	if( ah_WorkStream.setStreamToAH_WorkStream( workStream, inputStream ) )
 	  {
 	    // The block is kept in m_inputWorkStream so that Dispose can free it with the toolkit; the
 	    // block of an earlier stream input is freed here, with its temporary file.
 	    ah_WorkStream.release((ah_WorkStream*)m_inputWorkStream);
 	    Marshal.FreeHGlobal((IntPtr)m_inputWorkStream);
-	    m_inputWorkStream = (void*)workStream;
+	    m_inputWorkStream = workStream;
 	    // The start of the filled block is read as a zero-terminated ANSI string, and that string
 	    // stands in for a file name for the string overload below.
-	    sbyte* workStreamAdress = (sbyte*)workStream;
-	    string fileNameString = new string( workStreamAdress );
+	    string fileNameString = new string( (sbyte*)workStream );
 	    inputOutline(fileNameString, inputPassword, length);
 	  }
 	else
@@ -505,23 +502,21 @@ namespace LanteTro
       /// </summary>
       public unsafe void inputOutline(System.IO.Stream inputStream, string inputPassword)
       {
-	bool isOk = true;
 	ah_WorkStream *workStream;
 	unsafe{
     // The same 512-byte setup as the byte-password overload. The block must hold a default
     // ah_WorkStream before the stream is attached.
-    workStream = (ah_WorkStream*)Marshal.AllocHGlobal(512);
+    workStream = (ah_WorkStream*)Marshal.AllocHGlobal(sizeof(ah_WorkStream));
     *workStream = new ah_WorkStream();
     }
-	if( ah_WorkStream.setStreamToAH_WorkStream( workStream, inputStream ) == isOk )
+	if( ah_WorkStream.setStreamToAH_WorkStream( workStream, inputStream ) )
 	  {
 	    ah_WorkStream.release((ah_WorkStream*)m_inputWorkStream);
 	    Marshal.FreeHGlobal((IntPtr)m_inputWorkStream);
-	    m_inputWorkStream = (void*)workStream;
-	    sbyte* workStreamAdress = (sbyte*)workStream;
+	    m_inputWorkStream = workStream;
 	    // As in the other overload, the first bytes of the block are read up to the first zero
 	    // byte and used as the input name.
-	    string fileNameString = new string( workStreamAdress );
+	    string fileNameString = new string( (sbyte*)workStream );
 	    inputOutline(fileNameString, inputPassword);
 	  }
 	else

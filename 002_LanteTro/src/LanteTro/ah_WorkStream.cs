@@ -30,7 +30,7 @@ namespace LanteTro
                     stream.CopyTo(file);
                 }
                 byte[] name = Encoding.UTF8.GetBytes(path);
-                if (name.Length >= 512)
+                if (name.Length >= sizeof(ah_WorkStream))
                 {
                     File.Delete(path);
                     return false;
@@ -61,7 +61,7 @@ namespace LanteTro
         /// </summary>
         internal static void withInputStream(Stream stream, Action<string> use)
         {
-            ah_WorkStream* workStream = (ah_WorkStream*)Marshal.AllocHGlobal(512);
+            ah_WorkStream* workStream = (ah_WorkStream*)Marshal.AllocHGlobal(sizeof(ah_WorkStream));
             *workStream = new ah_WorkStream();
             try
             {
