@@ -5,6 +5,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LanteTro;
+using static LanteTro.ANNOT_TYPE;
+using static LanteTro.LINK_ANNOT_TYPE;
+using static LanteTro.LINK_HIGHLIGHT_MODE_TYPE;
+using static LanteTro.LINKED_NEW_WINDOW_TYPE;
+using static LanteTro.WINAPP_LAUNCH_INFO_TYPE;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 
@@ -101,7 +106,7 @@ namespace TortaNixCP
         public bool create(int page, AhAnnotInfo* info)
         {
             PdfPage target = m_engine.page(page);
-            if (info->annotType < 1 || info->annotType > 4)
+            if (info->annotType < (int)ANNOT_LINK || info->annotType > (int)ANNOT_FATTACH)
                 return false;
             PdfDictionary annot = build(target, info);
             annotArray(target).Elements.Add(annot.Reference);
@@ -112,7 +117,7 @@ namespace TortaNixCP
         public bool modify(int page, AhAnnotInfo* info)
         {
             PdfPage target = m_engine.page(page);
-            if (!m_byHandle.TryGetValue(info->handle, out PdfDictionary old) || info->annotType < 1 || info->annotType > 4)
+            if (!m_byHandle.TryGetValue(info->handle, out PdfDictionary old) || info->annotType < (int)ANNOT_LINK || info->annotType > (int)ANNOT_FATTACH)
                 return false;
             PdfArray array = annotArray(target);
             int at = array.Elements.IndexOf(old.Reference);
@@ -185,10 +190,10 @@ namespace TortaNixCP
             floats(popup?.Elements.GetArray("/Rect"), info->popUp, 4);
             info->popUpOpen = popup?.Elements.GetBoolean("/Open") == true ? 1 : 0;
             string icon = a.Elements.GetName("/Name").TrimStart('/');
-            Native.set(ref info->textIcon, info->annotType == 2 ? icon : "");
-            Native.set(ref info->stampIcon, info->annotType == 3 ? icon : "");
-            Native.set(ref info->attachIcon, info->annotType == 4 ? icon : "");
-            PdfDictionary spec = info->annotType == 4 ? a.Elements.GetDictionary("/FS") : null;
+            Native.set(ref info->textIcon, info->annotType == (int)ANNOT_TEXTA ? icon : "");
+            Native.set(ref info->stampIcon, info->annotType == (int)ANNOT_RSTAMP ? icon : "");
+            Native.set(ref info->attachIcon, info->annotType == (int)ANNOT_FATTACH ? icon : "");
+            PdfDictionary spec = info->annotType == (int)ANNOT_FATTACH ? a.Elements.GetDictionary("/FS") : null;
             readNames(spec, &info->attachName0);
             byte[] data = spec?.Elements.GetDictionary("/EF")?.Elements.GetDictionary("/F")?.Stream?.UnfilteredValue;
             NativeFree(keepData);
@@ -203,18 +208,19 @@ namespace TortaNixCP
 
             PdfDictionary action = a.Elements.GetDictionary("/A");
             string kind = action?.Elements.GetName("/S");
-            info->linkType = kind switch { "/GoToR" => 1, "/Launch" => 2, "/URI" => 3, _ => 0 };
-            info->highlight = a.Elements.ContainsKey("/H") ? Math.Max(0, Array.IndexOf(Highlights, a.Elements.GetName("/H"))) : 1;
+            info->linkType = (int)(kind switch { "/GoToR" => LINK_ANNOT_LOCAL, "/Launch" => LINK_ANNOT_LAUNCH, "/URI" => LINK_ANNOT_OTHER, _ => LINK_ANNOT_INFILE });
+            info->highlight = a.Elements.ContainsKey("/H") ? Math.Max(0, Array.IndexOf(Highlights, a.Elements.GetName("/H"))) : (int)LINK_HIGHLIGHT_MODE_INVERT;
             PdfItem dest = kind == null ? a.Elements["/Dest"] : action.Elements["/D"];
             readDestination(dest is PdfReference dr ? dr.Value : dest, info);
             readNames(kind == "/GoToR" ? fileSpec(action) : null, &info->linkedName0);
             readNames(kind == "/Launch" ? fileSpec(action) : null, &info->launchName0);
-            info->newWindow = action == null || !action.Elements.ContainsKey("/NewWindow") ? 0 : action.Elements.GetBoolean("/NewWindow") ? 2 : 1;
+            info->newWindow = (int)(action == null || !action.Elements.ContainsKey("/NewWindow") ? LINKED_NEW_WINDOW_NONE
+                : action.Elements.GetBoolean("/NewWindow") ? LINKED_NEW_WINDOW_TRUE : LINKED_NEW_WINDOW_FALSE);
             PdfDictionary win = kind == "/Launch" ? action.Elements.GetDictionary("/Win") : null;
             Native.set(ref info->winAppPath, win == null ? "" : text(win, "/F"));
             Native.set(ref info->winAppDir, win == null ? "" : text(win, "/D"));
             Native.set(ref info->winAppParam, win == null ? "" : text(win, "/P"));
-            info->winAppType = win != null && text(win, "/O") == "print" ? 1 : 0;
+            info->winAppType = (int)(win != null && text(win, "/O") == "print" ? WINAPP_LAUNCH_INFO_PRINT : WINAPP_LAUNCH_INFO_OPEN);
             Native.set(ref info->webURI, kind == "/URI" ? text(action, "/URI") : "");
         }
 
@@ -308,7 +314,7 @@ namespace TortaNixCP
                     border.Elements["/D"] = array(info->pattern, info->patternCnt);
                 a.Elements["/BS"] = border;
             }
-            if (info->annotType == 1)
+            if (info->annotType == (int)ANNOT_LINK)
             {
                 buildLink(a, info);
                 return a;
@@ -317,7 +323,7 @@ namespace TortaNixCP
             setText(a, "/Subj", info->markUpSubj);
             setText(a, "/CreationDate", Engine.dateString(&info->markUpDate));
             a.Elements.SetReal("/CA", info->markUpCA);
-            char* icon = info->annotType == 2 ? info->textIcon : info->annotType == 3 ? info->stampIcon : info->attachIcon;
+            char* icon = info->annotType == (int)ANNOT_TEXTA ? info->textIcon : info->annotType == (int)ANNOT_RSTAMP ? info->stampIcon : info->attachIcon;
             if (icon != null && *icon != '\0')
                 a.Elements.SetName("/Name", "/" + Native.str(icon));
             if (info->popUp[2] != info->popUp[0] && info->popUp[3] != info->popUp[1])
@@ -332,7 +338,7 @@ namespace TortaNixCP
                 a.Elements["/Popup"] = popup.Reference;
                 annotArray(page).Elements.Add(popup.Reference);
             }
-            if (info->annotType == 4)
+            if (info->annotType == (int)ANNOT_FATTACH)
             {
                 PdfDictionary spec = names(&info->attachName0);
                 var file = new PdfDictionary(m_doc);
@@ -352,26 +358,26 @@ namespace TortaNixCP
             a.Elements.SetName("/H", Highlights[Math.Clamp(info->highlight, 0, 3)]);
             var action = new PdfDictionary(m_doc);
             action.Elements.SetName("/Type", "/Action");
-            switch (info->linkType)
+            switch ((LINK_ANNOT_TYPE)info->linkType)
             {
-                case 0:
+                case LINK_ANNOT_INFILE:
                     if (info->linkPage < 1 || info->linkPage > m_doc.PageCount)
                         throw Engine.fail(AH_ERROR_CODE.INVALID_PAGE_NUMBER);
                     action.Elements.SetName("/S", "/GoTo");
                     action.Elements["/D"] = destination(m_doc.Pages[info->linkPage - 1].Reference, info);
                     break;
-                case 1:
+                case LINK_ANNOT_LOCAL:
                     action.Elements.SetName("/S", "/GoToR");
                     action.Elements["/F"] = names(&info->linkedName0);
                     action.Elements["/D"] = destination(new PdfInteger(Math.Max(0, info->linkPage - 1)), info);
                     break;
-                case 2:
+                case LINK_ANNOT_LAUNCH:
                     action.Elements.SetName("/S", "/Launch");
                     action.Elements["/F"] = names(&info->launchName0);
                     var win = new PdfDictionary(m_doc);
                     setText(win, "/F", info->winAppPath);
                     setText(win, "/D", info->winAppDir);
-                    win.Elements.SetString("/O", info->winAppType == 1 ? "print" : "open");
+                    win.Elements.SetString("/O", info->winAppType == (int)WINAPP_LAUNCH_INFO_PRINT ? "print" : "open");
                     setText(win, "/P", info->winAppParam);
                     action.Elements["/Win"] = win;
                     break;
@@ -380,8 +386,8 @@ namespace TortaNixCP
                     setText(action, "/URI", info->webURI);
                     break;
             }
-            if (info->linkType is 1 or 2 && info->newWindow > 0)
-                action.Elements.SetBoolean("/NewWindow", info->newWindow == 2);
+            if ((LINK_ANNOT_TYPE)info->linkType is LINK_ANNOT_LOCAL or LINK_ANNOT_LAUNCH && info->newWindow > (int)LINKED_NEW_WINDOW_NONE)
+                action.Elements.SetBoolean("/NewWindow", info->newWindow == (int)LINKED_NEW_WINDOW_TRUE);
             a.Elements["/A"] = action;
         }
 

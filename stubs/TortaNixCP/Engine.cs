@@ -10,6 +10,12 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using LanteTro;
+using static LanteTro.DOC_EDIT_TYPE;
+using static LanteTro.DOC_PRINT_TYPE;
+using static LanteTro.ENCRYPT_TYPE;
+using static LanteTro.OPEN_ACTION_TYPE;
+using static LanteTro.URI_STRING_TYPE;
+using static LanteTro.VIEW_PREF_TYPE;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 using PdfSharp.Pdf.IO;
@@ -164,12 +170,12 @@ namespace TortaNixCP
             info->haveOwnerPassword = o.encrypted ? 1 : 0;
             info->haveUserPassword = o.encrypted && !opensWith(o.bytes, "") ? 1 : 0;
             info->openOwnerPassword = o.ownerPassword ? 1 : 0;
-            info->encryptType = !o.encrypted ? 1 : isAes(encrypt) ? 3 : 2;
+            info->encryptType = (int)(!o.encrypted ? ENCRYPT_NOT : isAes(encrypt) ? ENCRYPT_AES : ENCRYPT_RC4);
             int p = o.encrypted ? encrypt.Elements.GetInteger("/P") : -1;
             bool print = (p & 4) != 0, modify = (p & 8) != 0, annotate = (p & 32) != 0, fill = (p & 256) != 0, assemble = (p & 1024) != 0;
-            info->docPrint = !print ? 1 : (p & 2048) != 0 ? 3 : 2;
-            info->docEdit = modify && annotate && fill && assemble ? 6 : modify && annotate && fill ? 4
-                : assemble ? 5 : fill && annotate ? 3 : fill ? 2 : 1;
+            info->docPrint = (int)(!print ? DOC_PRINT_OFF : (p & 2048) != 0 ? DOC_PRINT_HIGH : DOC_PRINT_LOW);
+            info->docEdit = (int)(modify && annotate && fill && assemble ? DOC_EDIT_ALL_ON : modify && annotate && fill ? DOC_EDIT_EXTRACTION_PAGE_OFF
+                : assemble ? DOC_EDIT_OPERATION_PAGE_ON : fill && annotate ? DOC_EDIT_FORM_FIELD_NOTES_ON : fill ? DOC_EDIT_FORM_FIELD_ON : DOC_EDIT_ALL_OFF);
             info->copyPermission = (p & 16) != 0 ? 1 : 0;
             info->accessPermission = (p & 512) != 0 ? 1 : 0;
 
@@ -189,7 +195,7 @@ namespace TortaNixCP
             PdfDictionary uri = catalog.Elements.GetDictionary("/URI");
             PdfString uriBase = uri?.Elements["/Base"] as PdfString;
             Native.set(ref info->uri, uriBase?.Value ?? "");
-            info->uriActionsType = uriBase == null ? 0 : uriBase.HexLiteral ? 2 : 1;
+            info->uriActionsType = uriBase == null ? 0 : (int)(uriBase.HexLiteral ? URI_STRING_HEX : URI_STRING_LITERAL);
             Native.set(ref info->header, o.header);
             info->canOutlines = catalog.Elements.GetDictionary("/Outlines")?.Elements.ContainsKey("/First") == true ? 1 : 0;
         }
@@ -303,7 +309,7 @@ namespace TortaNixCP
                     prefs.Elements.SetName("/NonFullScreenPageMode", NonFullScreenModes[s->nonFullScreen - 1]);
                 for (int i = 0; i < ViewPrefKeys.Length; i++)
                     if (i == 5)
-                        prefs.Elements.SetName("/Direction", (s->viewPreference & 32) != 0 ? "/R2L" : "/L2R");
+                        prefs.Elements.SetName("/Direction", (s->viewPreference & (int)VIEW_PREF_DISP_R2L) != 0 ? "/R2L" : "/L2R");
                     else
                         prefs.Elements.SetBoolean(ViewPrefKeys[i], (s->viewPreference & (1 << i)) != 0);
             }
@@ -314,10 +320,10 @@ namespace TortaNixCP
                 var action = new PdfArray(doc);
                 action.Elements.Add(doc.Pages[s->openFirstPage - 1].Reference);
                 action.Elements.Add(new PdfName(OpenActions[Math.Clamp(s->openActionFirstPage, 0, 3)]));
-                if (s->openActionFirstPage == 0)
+                if (s->openActionFirstPage == (int)OPEN_ACTION_DEFAULT)
                     for (int i = 0; i < 3; i++)
                         action.Elements.Add(PdfNull.Value);
-                else if (s->openActionFirstPage > 1)
+                else if (s->openActionFirstPage > (int)OPEN_ACTION_FIT_ALL)
                     action.Elements.Add(PdfNull.Value);
                 catalog.Elements["/OpenAction"] = action;
             }
@@ -326,7 +332,7 @@ namespace TortaNixCP
                 var uri = new PdfDictionary(doc);
                 // PDFsharp writes a Unicode string as a hex string and reads that back as one.
                 string value = Native.str(s->uri);
-                uri.Elements["/Base"] = s->uriActionsType == 2 ? new PdfString(value, PdfStringEncoding.Unicode) : new PdfString(value);
+                uri.Elements["/Base"] = s->uriActionsType == (int)URI_STRING_HEX ? new PdfString(value, PdfStringEncoding.Unicode) : new PdfString(value);
                 catalog.Elements["/URI"] = uri;
             }
             string owner = null;
@@ -401,13 +407,14 @@ namespace TortaNixCP
             var settings = doc.SecuritySettings;
             settings.UserPassword = user;
             settings.OwnerPassword = owner;
-            settings.PermitPrint = s->docPrint != 1;
-            settings.PermitFullQualityPrint = s->docPrint != 1 && s->docPrint != 2;
-            int edit = s->docEdit == 0 ? 6 : s->docEdit;
-            settings.PermitModifyDocument = edit == 6 || edit == 4;
-            settings.PermitAnnotations = edit == 6 || edit == 4 || edit == 3;
-            settings.PermitFormsFill = edit == 6 || edit == 4 || edit == 3 || edit == 2;
-            settings.PermitAssembleDocument = edit == 6 || edit == 5;
+            settings.PermitPrint = s->docPrint != (int)DOC_PRINT_OFF;
+            settings.PermitFullQualityPrint = s->docPrint != (int)DOC_PRINT_OFF && s->docPrint != (int)DOC_PRINT_LOW;
+            DOC_EDIT_TYPE edit = s->docEdit == 0 ? DOC_EDIT_ALL_ON : (DOC_EDIT_TYPE)s->docEdit;
+            settings.PermitModifyDocument = edit == DOC_EDIT_ALL_ON || edit == DOC_EDIT_EXTRACTION_PAGE_OFF;
+            settings.PermitAnnotations = edit == DOC_EDIT_ALL_ON || edit == DOC_EDIT_EXTRACTION_PAGE_OFF || edit == DOC_EDIT_FORM_FIELD_NOTES_ON;
+            settings.PermitFormsFill = edit == DOC_EDIT_ALL_ON || edit == DOC_EDIT_EXTRACTION_PAGE_OFF || edit == DOC_EDIT_FORM_FIELD_NOTES_ON
+                || edit == DOC_EDIT_FORM_FIELD_ON;
+            settings.PermitAssembleDocument = edit == DOC_EDIT_ALL_ON || edit == DOC_EDIT_OPERATION_PAGE_ON;
             settings.PermitExtractContent = s->copyPermission != 0;
             int p = handler.Elements.GetInteger("/P");
             handler.Elements.SetInteger("/P", s->accessPermission != 0 ? p | 512 : p & ~512);

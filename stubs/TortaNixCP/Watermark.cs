@@ -7,6 +7,9 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using LanteTro;
+using static LanteTro.WATERMARK_BLOCK_TYPE;
+using static LanteTro.WATERMARK_ORDER_TYPE;
+using static LanteTro.WATERMARK_PAGE_TYPE;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 using PdfSharp.Pdf.IO;
@@ -21,13 +24,13 @@ namespace TortaNixCP
             PdfDocument doc = open(input, password, PdfDocumentOpenMode.Modify).doc;
             PdfDocument mark = open(water, waterPassword, PdfDocumentOpenMode.Import).doc;
             int count = doc.PageCount;
-            IEnumerable<int> pages = w->outputPageType switch
+            IEnumerable<int> pages = (WATERMARK_PAGE_TYPE)w->outputPageType switch
             {
-                1 => new[] { 1 },
-                2 => new[] { count },
-                3 => Enumerable.Range(1, count).Where(p => p % 2 == 1),
-                4 => Enumerable.Range(1, count).Where(p => p % 2 == 0),
-                5 => pageList(Native.str(w->outputPageNo), count, AH_ERROR_CODE.INVALID_PARAMETER_VALUE),
+                WATERMARK_PAGE_FIRST => new[] { 1 },
+                WATERMARK_PAGE_LAST => new[] { count },
+                WATERMARK_PAGE_ODD => Enumerable.Range(1, count).Where(p => p % 2 == 1),
+                WATERMARK_PAGE_EVEN => Enumerable.Range(1, count).Where(p => p % 2 == 0),
+                WATERMARK_PAGE_CUSTOM => pageList(Native.str(w->outputPageNo), count, AH_ERROR_CODE.INVALID_PARAMETER_VALUE),
                 _ => Enumerable.Range(1, count),
             };
             pages = pages.Where(p => !(w->notInFirst != 0 && p == 1) && !(w->notInLast != 0 && p == count)).Distinct();
@@ -67,8 +70,18 @@ namespace TortaNixCP
                             places.Add((x, y));
                 }
                 else
-                    places.Add((w->blockType switch { 1 or 3 => right - width, 4 => (left + right - width) / 2, _ => left },
-                                w->blockType switch { 2 or 3 => bottom, 4 => (bottom + top - height) / 2, _ => top - height }));
+                    places.Add(((WATERMARK_BLOCK_TYPE)w->blockType switch
+                    {
+                        WATERMARK_BLOCK_RIGHT_TOP or WATERMARK_BLOCK_RIGHT_BOTTOM => right - width,
+                        WATERMARK_BLOCK_CENTER => (left + right - width) / 2,
+                        _ => left,
+                    },
+                    (WATERMARK_BLOCK_TYPE)w->blockType switch
+                    {
+                        WATERMARK_BLOCK_LEFT_BOTTOM or WATERMARK_BLOCK_RIGHT_BOTTOM => bottom,
+                        WATERMARK_BLOCK_CENTER => (bottom + top - height) / 2,
+                        _ => top - height,
+                    }));
 
                 PdfDictionary resources = page.Resources;
                 string formName = "/TNWaterMark", stateName = "/TNWaterMarkGS";
@@ -78,7 +91,7 @@ namespace TortaNixCP
                 foreach (var (x, y) in places)
                     content.Append(string.Format(CultureInfo.InvariantCulture, "q {0} gs {1:0.####} {2:0.####} {3:0.####} {4:0.####} {5:0.####} {6:0.####} cm {7} Do Q\n",
                         stateName, scale * a, scale * b, scale * c, scale * d, a * x + c * y + e, b * x + d * y + f, formName));
-                if (w->orderType == 1)
+                if (w->orderType == (int)WATERMARK_ORDER_BACK)
                     page.Contents.PrependContent().CreateStream(Encoding.ASCII.GetBytes(content.ToString()));
                 else
                 {
