@@ -645,10 +645,10 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool enumAnnot(int page, AhAnnotInfo annotInfo)
       {
-		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
+		    TortaNixCP.AhAnnotInfo *ohAnnotInfo = annotInfo.getAnnotInfo();
 		    // This starts an annotation walk for one page. nextAnnot continues it on the same
 		    // AhAnnotInfo.
-		    bool result = m_AhToolkit->enumAnnot(page,config);
+		    bool result = m_AhToolkit->enumAnnot(page,ohAnnotInfo);
 		    GC.KeepAlive(annotInfo);
 		    return result;
       }
@@ -659,8 +659,8 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool nextAnnot(AhAnnotInfo annotInfo)
       {
-		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
-		    bool result = m_AhToolkit->nextAnnot(config);
+		    TortaNixCP.AhAnnotInfo *ohAnnotInfo = annotInfo.getAnnotInfo();
+		    bool result = m_AhToolkit->nextAnnot(ohAnnotInfo);
 		    GC.KeepAlive(annotInfo);
 		    return result;
       }
@@ -671,8 +671,8 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool modifyAnnot(int page, AhAnnotInfo annotInfo)
       {
-		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
-		    bool result = m_AhToolkit->modifyAnnot(page, config);
+		    TortaNixCP.AhAnnotInfo *ohAnnotInfo = annotInfo.getAnnotInfo();
+		    bool result = m_AhToolkit->modifyAnnot(page, ohAnnotInfo);
 		    GC.KeepAlive(annotInfo);
 		    return result;
       }
@@ -683,8 +683,8 @@ namespace LanteTro
       [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool deleteAnnot(int page, AhAnnotInfo annotInfo)
       {
-		    TortaNixCP.AhAnnotInfo *config = annotInfo.getAnnotInfo();
-		    bool result = m_AhToolkit->deleteAnnot(page, config);
+		    TortaNixCP.AhAnnotInfo *ohAnnotInfo = annotInfo.getAnnotInfo();
+		    bool result = m_AhToolkit->deleteAnnot(page, ohAnnotInfo);
 		    GC.KeepAlive(annotInfo);
 		    return result;
       }
